@@ -14,6 +14,7 @@ namespace Asp2
     public enum WsErrorCode
     {
         Success = 0,
+        OK = Success,
         Decrypt = 1,
         Parameter = 2,
         Database = 3,

@@ -773,6 +773,7 @@ namespace Asp2
         DeleteStaffServiceTime = 860009,
         AllDeleteStaffServiceTime = 8600010,
         CouponApproval = 310001,
+        CreditTelegram = CouponApproval,
         GetBizInfo = 310002,
         InsertBoard = 310003,
         GetBelvabexVat = 890001

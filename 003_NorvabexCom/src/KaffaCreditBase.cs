@@ -7,7 +7,7 @@
  */
 using System.Text;
 using Microsoft.Win32;
-using Norvabex.Com.Telegram;
+using static Norvabex.Com.Telegram;
 using Newtonsoft.Json.Linq;
 
 namespace Norvabex.Com

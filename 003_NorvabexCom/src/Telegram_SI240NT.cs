@@ -27,6 +27,10 @@ namespace Norvabex.Com
         /// </summary>
         private bool _variable;
 
+        public TelegramFieldLength(int value) : this(value, false)
+        {
+        }
+
         public TelegramFieldLength(int value, bool variable)
         {
             this._value = value;

@@ -22,6 +22,11 @@ namespace Norvabex.Com.Data
             return "select count(*) from (" + query + ") A";
         }
 
+        public string CreateQuery_Select_Paging(string query, string order, int t_rowCnt, int rowCnt, int pageNo)
+        {
+            return string.Empty;
+        }
+
         public string CreateQuery_Insert(string table, string[] insert, string insert2)
         {
             return string.Empty;

@@ -4,7 +4,6 @@
  * collection.
  */
 using System.Net.NetworkInformation;
-using Agent_Communication;
 using Norvabex.Com.Data;
 
 namespace Norvabex.Com.Net

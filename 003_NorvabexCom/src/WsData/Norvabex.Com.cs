@@ -1089,6 +1089,7 @@ namespace Norvabex.Com
         /// 커트계
         /// </summary>
         Summary3,
+        Use = Setting
     }
 
     public enum TableSelectAction
@@ -1441,6 +1442,7 @@ namespace Norvabex.Com
         /// KSPAY : 카드결제취소 승인 - Response
         /// </summary>
         KSPay_Cancel_Res = 39,
+        Unknown = None
     }
 
     /// <summary>
@@ -1463,7 +1465,8 @@ namespace Norvabex.Com
         /// <summary>
         /// 보내고 받음
         /// </summary>
-        Both
+        Both,
+        Unknown = None
     }
 
     /// <summary>
@@ -1888,7 +1891,8 @@ namespace Norvabex.Com.Data
         SQL_Date,
         SQL_Time,
         SQL_DateTime2,
-        SQL_DateTimeOffset
+        SQL_DateTimeOffset,
+        ORA_None = None
     }
 
     public enum DbErrors
@@ -2018,7 +2022,8 @@ namespace Norvabex.Com.Data
     public enum IsDbTrans
     {
         No,
-        Yes
+        Yes,
+        False = No
     }
 }
 
@@ -2076,7 +2081,11 @@ namespace Norvabex.Com.IO
         /// <summary>
         /// Send decimal string.
         /// </summary>
-        Text
+        Text,
+        /// <summary>
+        /// Raw bytes only (no received-data conversion).
+        /// </summary>
+        Comburst
     }
 
     public delegate void SerialEventHandler(SerialEventArgs args);
@@ -2123,7 +2132,8 @@ namespace Norvabex.Com.Net
     {
         None,
         WinSock,
-        KsSock
+        KsSock,
+        Success = None
     };
     public delegate void KsSockEventHandler(object sender, KsSockEventArgs args);
 
@@ -2134,6 +2144,7 @@ namespace Norvabex.Com.Net
         Receive,
         Send,
         Dispose,
-        Listener
+        Listener,
+        Close
     }
 }

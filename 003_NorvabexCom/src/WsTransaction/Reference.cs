@@ -309,4 +309,20 @@ namespace Norvabex.Com.WsTransaction {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5483")]
+    public delegate void ReceiveFromQueueCompletedEventHandler(object sender, ReceiveFromQueueCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5483")]
+    public delegate void WriteToQueueCompletedEventHandler(object sender, WriteToQueueCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5483")]
+    public delegate void WriteToQueue2CompletedEventHandler(object sender, WriteToQueue2CompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5483")]
+    public delegate void WriteToQueue_TCompletedEventHandler(object sender, WriteToQueue_TCompletedEventArgs e);
 }

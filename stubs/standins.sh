@@ -1,0 +1,34 @@
+#!/usr/bin/env bash
+# Starts or stops the stand-ins of stubs/ on 127.0.0.1: standins.sh start | stop
+# Each stand-in runs in the background; its pid is kept in $NORVABEX_RUN_DIR.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+. stubs/standins.env
+
+wait_port() {   # wait_port PORT: until something listens on 127.0.0.1:PORT (at most 30 s)
+    for _ in $(seq 1 300); do
+        (exec 3<>/dev/tcp/127.0.0.1/"$1") 2>/dev/null && return 0
+        sleep 0.1
+    done
+    echo "stand-in on port $1 did not start" >&2; return 1
+}
+
+launch() {      # launch NAME COMMAND...: start COMMAND in the background, log to $NORVABEX_RUN_DIR/NAME.log
+    local name=$1; shift
+    nohup "$@" > "$NORVABEX_RUN_DIR/$name.log" 2>&1 &
+    echo $! > "$NORVABEX_RUN_DIR/$name.pid"
+}
+
+start() {
+    mkdir -p "$NORVABEX_RUN_DIR"
+}
+
+stop() {
+    for f in "$NORVABEX_RUN_DIR"/*.pid; do
+        [ -e "$f" ] || continue
+        kill "$(cat "$f")" 2>/dev/null || true
+        rm -f "$f"
+    done
+}
+
+"${1:-start}"

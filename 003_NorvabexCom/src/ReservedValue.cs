@@ -1,7 +1,7 @@
 /*
  * Abstract contract that subclasses implement to turn a content key and group into generated text
  * for plain, list, summary and summary-list values. Each Get method reports success through its
- * bool and returns the text through the out parameter. The row-count, printability and inversion
+ * bool and returns the text through the ref parameter. The row-count, printability and inversion
  * checks address list rows by idx, with overloads that take a SummaryTypeEnum.
  */
 using System.Windows.Forms;
@@ -17,16 +17,16 @@ namespace Norvabex.Com
         public string[] TempValue = new string[5] { "", "", "", "", "" };
         public string[] TempValue2 = new string[5] { "", "", "", "", "" };
 
-        public abstract bool GetNormalValue(string content, string group, out string generated);
+        public abstract bool GetNormalValue(string content, string group, ref string generated);
 
-        public abstract bool GetListValue(string content, int idx, string group, out string generated);
-        public abstract bool GetListValue(SummaryTypeEnum summary, string content, int idx, string group, out string generated);
-        public abstract bool GetSummaryValue(string content, string group, out string generated);
-        public abstract bool GetSummaryListValue(string content, int idx, string group, out string generated);
+        public abstract bool GetListValue(string content, int idx, string group, ref string generated);
+        public abstract bool GetListValue(SummaryTypeEnum summary, string content, int idx, string group, ref string generated);
+        public abstract bool GetSummaryValue(string content, string group, ref string generated);
+        public abstract bool GetSummaryListValue(string content, int idx, string group, ref string generated);
 
-        public abstract bool isPrintableList(int idx, out string prtSet);
-        public abstract bool isPrintableList(SummaryTypeEnum summary, int idx, out string prtSet);
-        public abstract bool isPrintableSummaryList(int idx, out string prtSet);
+        public abstract bool isPrintableList(int idx, ref string prtSet);
+        public abstract bool isPrintableList(SummaryTypeEnum summary, int idx, ref string prtSet);
+        public abstract bool isPrintableSummaryList(int idx, ref string prtSet);
         public abstract int ListRows();
         public abstract int ListRows(SummaryTypeEnum summary);
         public abstract int SummaryListRows();

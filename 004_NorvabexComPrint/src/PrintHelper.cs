@@ -427,7 +427,7 @@ namespace Norvabex.Com.Print
                     {
                         return false;
                     }
-                    result = _socClient.Connect(p.ServerIP, p.ServerPort, 5000, ref _socError);
+                    result = _socClient.Connect(p.ServerIP, p.ServerPort, 5000, out _socError);
                     if (result)
                     {
                         // Frames are built from the ASCII STX, FS, GS and ETX control characters
@@ -435,7 +435,7 @@ namespace Norvabex.Com.Print
                         // C01 follows the connect, C03 carries data in Write, and C04 then C02 end
                         // the session in Close.
                         string msg = (char)0x02 + "V01" + (char)0x1C + "C01" + (char)0x1C + p.Port + (char)0x1C + AppDefine.PosConfig.PosName + (char)0x1C + (char)0x1d + (char)0x03;
-                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, ref _socError);
+                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, out _socError);
                     }
                     break;
 
@@ -566,7 +566,7 @@ span {
                         Encoding e = Encoding.GetEncoding("euc-kr");
                         string arg = e.GetString(buffer);
                         string msg = (char)0x02 + "V01" + (char)0x1C + "C03" + (char)0x1C + p.Port + (char)0x1C + AppDefine.PosConfig.PosName + (char)0x1C + (char)0x1d + arg + (char)0x1d + (char)0x03;
-                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, ref _socError);
+                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, out _socError);
                     }
                     break;
 
@@ -641,7 +641,7 @@ span {
                     {
                         string arg = buffer;
                         string msg = (char)0x02 + "V01" + (char)0x1C + "C03" + (char)0x1C + p.Port + (char)0x1C + AppDefine.PosConfig.PosName + (char)0x1C + (char)0x1d + arg + (char)0x1d + (char)0x03;
-                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, ref _socError);
+                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, out _socError);
                     }
                     break;
 
@@ -707,11 +707,11 @@ span {
                         // and only then is the socket closed; the fields are cleared even when it
                         // was never connected.
                         msg = (char)0x02 + "V01" + (char)0x1C + "C04" + (char)0x1C + p.Port + (char)0x1C + AppDefine.PosConfig.PosName + (char)0x1C + (char)0x1d + (char)0x03;
-                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, ref _socError);
+                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, out _socError);
                         Thread.Sleep(100);
 
                         msg = (char)0x02 + "V01" + (char)0x1C + "C02" + (char)0x1C + p.Port + (char)0x1C + AppDefine.PosConfig.PosName + (char)0x1C + (char)0x1d + (char)0x03;
-                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, ref _socError);
+                        _socClient.Send(Encoding.UTF8.GetBytes(msg), 5000, out _socError);
 
                         _socClient.Disconnect();
                     }

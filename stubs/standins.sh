@@ -21,6 +21,8 @@ launch() {      # launch NAME COMMAND...: start COMMAND in the background, log t
 
 start() {
     mkdir -p "$NORVABEX_RUN_DIR"
+    launch webservice mono stubs/WebService/bin/Debug/net48/WebServiceStandIn.exe "$NORVABEX_WS_PORT"
+    wait_port "$NORVABEX_WS_PORT"
 }
 
 stop() {

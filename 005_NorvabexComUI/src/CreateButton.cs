@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 namespace Norvabex.Com.UI
 {

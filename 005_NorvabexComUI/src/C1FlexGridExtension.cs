@@ -473,7 +473,7 @@ namespace Norvabex.Com.UI
                     }
                     else if (mergeStartIndex > 0 || (fixedRow == inclusionCols.Count - 1 && mergeStartIndex > 0))
                     {
-                        ExcelMergeRow(sheet, fixedRow, mergeStartIndex, grid[0, fixedRow - mergeStartIndex].ToString());
+                        ExcelMergeRow(sheet, fixedRow, mergeStartIndex, grid[0, inclusionCols[fixedRow - mergeStartIndex]].ToString());
                         mergeStartIndex = 0;
                     }
                 }
@@ -482,7 +482,7 @@ namespace Norvabex.Com.UI
                 {
                     // A run that reaches the last included column never meets a differing
                     // neighbour inside the loop, so it is merged here.
-                    ExcelMergeRow(sheet, inclusionCols.Count - 1, mergeStartIndex, grid[0, inclusionCols.Count - 1 - mergeStartIndex].ToString());
+                    ExcelMergeRow(sheet, inclusionCols.Count - 1, mergeStartIndex, grid[0, inclusionCols[inclusionCols.Count - 1 - mergeStartIndex]].ToString());
                 }
 
                 // 두번째 row 가 첫번째 row 와 같을 시 셀 병합 대상이 아니므로
@@ -494,7 +494,7 @@ namespace Norvabex.Com.UI
                     // Only the first two header rows are compared.
                     if (grid[0, inclusionCols[s]].ToString() == grid[1, inclusionCols[s]].ToString())
                     {
-                        string mergeString = grid[1, s].ToString();
+                        string mergeString = grid[1, inclusionCols[s]].ToString();
                         (sheet.Cells[1, s + 1] as Excel.Range).Value2 = null;
                         (sheet.Cells[2, s + 1] as Excel.Range).Value2 = null;
                         range = sheet.get_Range(ExcelColumn(s) + "1", ExcelColumn(s) + "2");

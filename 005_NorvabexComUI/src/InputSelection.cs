@@ -1177,7 +1177,7 @@ namespace Norvabex.Com.UI
                                 ((C1TextBox)t.DataControl).Value = value.ToString();
                                 break;
                             case InputSelectionDataTypeEnum.Date:
-                                ((C1DateEdit)t.DataControl).Value = value.ToString();
+                                ((C1TextBox)t.DataControl).Value = value.ToString();
                                 break;
                             default:
                                 t.DataControl.Text = value.ToString();

@@ -210,7 +210,8 @@ namespace C1.Win.C1FlexGrid
         }
 
         /// <summary>
-        /// Row with the cursor; -1 when none. Setting it also makes it the selection's other end.
+        /// Row with the cursor; -1 when none. Setting it also makes it the selection's other end,
+        /// and moves the view's current cell once the view is on screen.
         /// </summary>
         public int Row
         {
@@ -219,7 +220,7 @@ namespace C1.Win.C1FlexGrid
             {
                 _row = value;
                 _rowSel = value;
-                if (value >= 0 && value < View.RowCount && View.ColumnCount > 0)
+                if (View.IsHandleCreated && value >= 0 && value < View.RowCount && View.ColumnCount > 0)
                     View.CurrentCell = View.Rows[value].Cells[Math.Max(0, Math.Min(_col, View.ColumnCount - 1))];
             }
         }
@@ -230,7 +231,7 @@ namespace C1.Win.C1FlexGrid
             set
             {
                 _col = value;
-                if (_row >= 0 && _row < View.RowCount && value >= 0 && value < View.ColumnCount)
+                if (View.IsHandleCreated && _row >= 0 && _row < View.RowCount && value >= 0 && value < View.ColumnCount)
                     View.CurrentCell = View.Rows[_row].Cells[value];
             }
         }

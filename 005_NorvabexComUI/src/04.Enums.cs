@@ -14,7 +14,11 @@ namespace Norvabex.Com.UI
         /// <summary>
         /// OutlineWhite comes after Chisel, so it holds value 5 while Default is 0.
         /// </summary>
-        OutlineWhite
+        OutlineWhite,
+        /// <summary>
+        /// Plain text without anti-aliasing, for bitmaps that are printed in black and white.
+        /// </summary>
+        None
     }
 
     public enum ShapesEnum

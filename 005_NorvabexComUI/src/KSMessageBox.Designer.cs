@@ -40,7 +40,7 @@ namespace Norvabex.Com.UI
             // gbButton4
             // 
             this.gbButton4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbButton4.Background.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton4.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton4.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbButton4.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbButton4.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -54,7 +54,7 @@ namespace Norvabex.Com.UI
             this.gbButton4.Background.IsPressInnerShadow = true;
             this.gbButton4.Background.OpacityGlowValue = 0D;
             this.gbButton4.Background.OpacityShainValue = 170;
-            this.gbButton4.Background.PaintingMode = Norvabex.Com.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbButton4.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbButton4.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbButton4.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbButton4.Background.PressInnerColor = System.Drawing.Color.Transparent;
@@ -63,7 +63,7 @@ namespace Norvabex.Com.UI
             this.gbButton4.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbButton4.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect")));
             this.gbButton4.Border.Color = System.Drawing.Color.Transparent;
-            this.gbButton4.Border.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton4.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton4.Border.IsPressed = false;
             this.gbButton4.Border.PressBorderColor = System.Drawing.Color.Black;
             this.gbButton4.Border.Round = 6;
@@ -80,7 +80,7 @@ namespace Norvabex.Com.UI
             this.gbButton4.Label.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton4.Label.Text = "버튼4";
             this.gbButton4.Label.TextGap = new System.Drawing.Size(-2, 1);
-            this.gbButton4.Label.TextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.gbButton4.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbButton4.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbButton4.Label.Visible = true;
             this.gbButton4.Label2.Color = System.Drawing.Color.White;
@@ -94,15 +94,15 @@ namespace Norvabex.Com.UI
             this.gbButton4.Label2.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton4.Label2.Text = "";
             this.gbButton4.Label2.TextGap = new System.Drawing.Size(5, 1);
-            this.gbButton4.Label2.TextStyle = Norvabex.Com.TextStylesEnum.Default;
+            this.gbButton4.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbButton4.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbButton4.Label2.Visible = true;
             this.gbButton4.Location = new System.Drawing.Point(7, 202);
             this.gbButton4.Name = "gbButton4";
             this.gbButton4.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbButton4.Shadow.ColorOuter = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204)))));
-            this.gbButton4.Shadow.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
-            this.gbButton4.Shadow.Mode = Norvabex.Com.CShadowProperty.Modes.None;
+            this.gbButton4.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbButton4.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.None;
             this.gbButton4.Shadow.Round = 6;
             this.gbButton4.Shadow.WidthInner = 19;
             this.gbButton4.Shadow.WidthOuter = 4;
@@ -128,12 +128,12 @@ namespace Norvabex.Com.UI
             this.userSmallTitleBar1.TitleText = "타이틀 제목";
             this.userSmallTitleBar1.TitleText2 = "";
             this.userSmallTitleBar1.TitleTextBackColor = System.Drawing.Color.White;
-            this.userSmallTitleBar1.TitleTextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.userSmallTitleBar1.TitleTextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             // 
             // gbContentBox
             // 
             this.gbContentBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbContentBox.Background.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbContentBox.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbContentBox.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbContentBox.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbContentBox.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -147,7 +147,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Background.IsPressInnerShadow = false;
             this.gbContentBox.Background.OpacityGlowValue = 0.4D;
             this.gbContentBox.Background.OpacityShainValue = 200;
-            this.gbContentBox.Background.PaintingMode = Norvabex.Com.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbContentBox.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbContentBox.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Background.PressInnerColor = System.Drawing.Color.Black;
@@ -156,7 +156,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbContentBox.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect1")));
             this.gbContentBox.Border.Color = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(43)))), ((int)(((byte)(108)))));
-            this.gbContentBox.Border.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbContentBox.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbContentBox.Border.IsPressed = false;
             this.gbContentBox.Border.PressBorderColor = System.Drawing.Color.White;
             this.gbContentBox.Border.Round = 4;
@@ -173,7 +173,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Label.PressColor = System.Drawing.Color.Orange;
             this.gbContentBox.Label.Text = "\'NORVERIX 고객\' 님을 정말로 삭제하시겠습니까?\r\nNORVERIX 개발1팀 홍길동";
             this.gbContentBox.Label.TextGap = new System.Drawing.Size(80, -20);
-            this.gbContentBox.Label.TextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.gbContentBox.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbContentBox.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbContentBox.Label.Visible = true;
             this.gbContentBox.Label2.Color = System.Drawing.Color.Black;
@@ -187,15 +187,15 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Label2.PressColor = System.Drawing.Color.Orange;
             this.gbContentBox.Label2.Text = "";
             this.gbContentBox.Label2.TextGap = new System.Drawing.Size(1, 1);
-            this.gbContentBox.Label2.TextStyle = Norvabex.Com.TextStylesEnum.Default;
+            this.gbContentBox.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbContentBox.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbContentBox.Label2.Visible = true;
             this.gbContentBox.Location = new System.Drawing.Point(4, 42);
             this.gbContentBox.Name = "gbContentBox";
             this.gbContentBox.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Shadow.ColorOuter = System.Drawing.Color.Black;
-            this.gbContentBox.Shadow.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
-            this.gbContentBox.Shadow.Mode = Norvabex.Com.CShadowProperty.Modes.Outer;
+            this.gbContentBox.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbContentBox.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.Outer;
             this.gbContentBox.Shadow.Round = 4;
             this.gbContentBox.Shadow.WidthInner = 19;
             this.gbContentBox.Shadow.WidthOuter = 4;
@@ -205,7 +205,7 @@ namespace Norvabex.Com.UI
             // gbButton1
             // 
             this.gbButton1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbButton1.Background.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton1.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton1.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbButton1.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbButton1.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -219,7 +219,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Background.IsPressInnerShadow = true;
             this.gbButton1.Background.OpacityGlowValue = 0D;
             this.gbButton1.Background.OpacityShainValue = 170;
-            this.gbButton1.Background.PaintingMode = Norvabex.Com.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbButton1.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbButton1.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbButton1.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbButton1.Background.PressInnerColor = System.Drawing.Color.Transparent;
@@ -228,7 +228,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbButton1.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect2")));
             this.gbButton1.Border.Color = System.Drawing.Color.Transparent;
-            this.gbButton1.Border.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton1.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton1.Border.IsPressed = false;
             this.gbButton1.Border.PressBorderColor = System.Drawing.Color.Black;
             this.gbButton1.Border.Round = 6;
@@ -245,7 +245,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Label.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton1.Label.Text = "버튼1";
             this.gbButton1.Label.TextGap = new System.Drawing.Size(-2, 1);
-            this.gbButton1.Label.TextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.gbButton1.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbButton1.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbButton1.Label.Visible = true;
             this.gbButton1.Label2.Color = System.Drawing.Color.White;
@@ -259,15 +259,15 @@ namespace Norvabex.Com.UI
             this.gbButton1.Label2.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton1.Label2.Text = "";
             this.gbButton1.Label2.TextGap = new System.Drawing.Size(5, 1);
-            this.gbButton1.Label2.TextStyle = Norvabex.Com.TextStylesEnum.Default;
+            this.gbButton1.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbButton1.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbButton1.Label2.Visible = true;
             this.gbButton1.Location = new System.Drawing.Point(225, 202);
             this.gbButton1.Name = "gbButton1";
             this.gbButton1.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbButton1.Shadow.ColorOuter = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204)))));
-            this.gbButton1.Shadow.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
-            this.gbButton1.Shadow.Mode = Norvabex.Com.CShadowProperty.Modes.None;
+            this.gbButton1.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbButton1.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.None;
             this.gbButton1.Shadow.Round = 6;
             this.gbButton1.Shadow.WidthInner = 19;
             this.gbButton1.Shadow.WidthOuter = 4;
@@ -278,7 +278,7 @@ namespace Norvabex.Com.UI
             // gbButton3
             // 
             this.gbButton3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbButton3.Background.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton3.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton3.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbButton3.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbButton3.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -292,7 +292,7 @@ namespace Norvabex.Com.UI
             this.gbButton3.Background.IsPressInnerShadow = true;
             this.gbButton3.Background.OpacityGlowValue = 0D;
             this.gbButton3.Background.OpacityShainValue = 170;
-            this.gbButton3.Background.PaintingMode = Norvabex.Com.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbButton3.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbButton3.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbButton3.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbButton3.Background.PressInnerColor = System.Drawing.Color.Transparent;
@@ -301,7 +301,7 @@ namespace Norvabex.Com.UI
             this.gbButton3.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbButton3.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect3")));
             this.gbButton3.Border.Color = System.Drawing.Color.Transparent;
-            this.gbButton3.Border.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton3.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton3.Border.IsPressed = false;
             this.gbButton3.Border.PressBorderColor = System.Drawing.Color.Black;
             this.gbButton3.Border.Round = 6;
@@ -318,7 +318,7 @@ namespace Norvabex.Com.UI
             this.gbButton3.Label.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton3.Label.Text = "버튼3";
             this.gbButton3.Label.TextGap = new System.Drawing.Size(-2, 1);
-            this.gbButton3.Label.TextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.gbButton3.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbButton3.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbButton3.Label.Visible = true;
             this.gbButton3.Label2.Color = System.Drawing.Color.White;
@@ -332,15 +332,15 @@ namespace Norvabex.Com.UI
             this.gbButton3.Label2.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton3.Label2.Text = "";
             this.gbButton3.Label2.TextGap = new System.Drawing.Size(5, 1);
-            this.gbButton3.Label2.TextStyle = Norvabex.Com.TextStylesEnum.Default;
+            this.gbButton3.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbButton3.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbButton3.Label2.Visible = true;
             this.gbButton3.Location = new System.Drawing.Point(400, 202);
             this.gbButton3.Name = "gbButton3";
             this.gbButton3.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbButton3.Shadow.ColorOuter = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204)))));
-            this.gbButton3.Shadow.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
-            this.gbButton3.Shadow.Mode = Norvabex.Com.CShadowProperty.Modes.None;
+            this.gbButton3.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbButton3.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.None;
             this.gbButton3.Shadow.Round = 6;
             this.gbButton3.Shadow.WidthInner = 19;
             this.gbButton3.Shadow.WidthOuter = 4;
@@ -351,7 +351,7 @@ namespace Norvabex.Com.UI
             // gbButton2
             // 
             this.gbButton2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbButton2.Background.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton2.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton2.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbButton2.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbButton2.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -365,7 +365,7 @@ namespace Norvabex.Com.UI
             this.gbButton2.Background.IsPressInnerShadow = true;
             this.gbButton2.Background.OpacityGlowValue = 0D;
             this.gbButton2.Background.OpacityShainValue = 170;
-            this.gbButton2.Background.PaintingMode = Norvabex.Com.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbButton2.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbButton2.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbButton2.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbButton2.Background.PressInnerColor = System.Drawing.Color.Transparent;
@@ -374,7 +374,7 @@ namespace Norvabex.Com.UI
             this.gbButton2.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbButton2.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect4")));
             this.gbButton2.Border.Color = System.Drawing.Color.Transparent;
-            this.gbButton2.Border.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
+            this.gbButton2.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton2.Border.IsPressed = false;
             this.gbButton2.Border.PressBorderColor = System.Drawing.Color.Black;
             this.gbButton2.Border.Round = 6;
@@ -391,7 +391,7 @@ namespace Norvabex.Com.UI
             this.gbButton2.Label.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton2.Label.Text = "버튼2";
             this.gbButton2.Label.TextGap = new System.Drawing.Size(-2, 1);
-            this.gbButton2.Label.TextStyle = Norvabex.Com.TextStylesEnum.Outline;
+            this.gbButton2.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbButton2.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbButton2.Label.Visible = true;
             this.gbButton2.Label2.Color = System.Drawing.Color.White;
@@ -405,15 +405,15 @@ namespace Norvabex.Com.UI
             this.gbButton2.Label2.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton2.Label2.Text = "";
             this.gbButton2.Label2.TextGap = new System.Drawing.Size(5, 1);
-            this.gbButton2.Label2.TextStyle = Norvabex.Com.TextStylesEnum.Default;
+            this.gbButton2.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbButton2.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbButton2.Label2.Visible = true;
             this.gbButton2.Location = new System.Drawing.Point(313, 202);
             this.gbButton2.Name = "gbButton2";
             this.gbButton2.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbButton2.Shadow.ColorOuter = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204)))));
-            this.gbButton2.Shadow.CornerRoundMode = Norvabex.Com.CornerRoundMode.All;
-            this.gbButton2.Shadow.Mode = Norvabex.Com.CShadowProperty.Modes.None;
+            this.gbButton2.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbButton2.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.None;
             this.gbButton2.Shadow.Round = 6;
             this.gbButton2.Shadow.WidthInner = 19;
             this.gbButton2.Shadow.WidthOuter = 4;

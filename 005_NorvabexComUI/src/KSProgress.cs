@@ -11,7 +11,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Norvabex.Com.UI.KSExtension;
 using Norvabex.Com.UI.TitleBar;
 using Norvabex.Com;
 
@@ -129,7 +128,7 @@ namespace Norvabex.Com.UI
             // gbButton1
             // 
             this.gbButton1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbButton1.Background.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
+            this.gbButton1.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton1.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbButton1.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbButton1.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -143,7 +142,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Background.IsPressInnerShadow = true;
             this.gbButton1.Background.OpacityGlowValue = 0D;
             this.gbButton1.Background.OpacityShainValue = 170;
-            this.gbButton1.Background.PaintingMode = Norvabex.Com.UI.KSExtension.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbButton1.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbButton1.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbButton1.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbButton1.Background.PressInnerColor = System.Drawing.Color.Transparent;
@@ -152,7 +151,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbButton1.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect")));
             this.gbButton1.Border.Color = System.Drawing.Color.Transparent;
-            this.gbButton1.Border.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
+            this.gbButton1.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbButton1.Border.IsPressed = false;
             this.gbButton1.Border.PressBorderColor = System.Drawing.Color.Black;
             this.gbButton1.Border.Round = 6;
@@ -169,7 +168,7 @@ namespace Norvabex.Com.UI
             this.gbButton1.Label.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton1.Label.Text = "닫기";
             this.gbButton1.Label.TextGap = new System.Drawing.Size(-2, 1);
-            this.gbButton1.Label.TextStyle = Norvabex.Com.UI.KSExtension.TextStylesEnum.Outline;
+            this.gbButton1.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbButton1.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbButton1.Label.Visible = true;
             this.gbButton1.Label2.Color = System.Drawing.Color.White;
@@ -183,15 +182,15 @@ namespace Norvabex.Com.UI
             this.gbButton1.Label2.PressColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbButton1.Label2.Text = "";
             this.gbButton1.Label2.TextGap = new System.Drawing.Size(5, 1);
-            this.gbButton1.Label2.TextStyle = Norvabex.Com.UI.KSExtension.TextStylesEnum.Default;
+            this.gbButton1.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbButton1.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbButton1.Label2.Visible = true;
             this.gbButton1.Location = new System.Drawing.Point(400, 202);
             this.gbButton1.Name = "gbButton1";
             this.gbButton1.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbButton1.Shadow.ColorOuter = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204)))));
-            this.gbButton1.Shadow.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
-            this.gbButton1.Shadow.Mode = Norvabex.Com.UI.KSExtension.CShadowProperty.Modes.None;
+            this.gbButton1.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbButton1.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.None;
             this.gbButton1.Shadow.Round = 6;
             this.gbButton1.Shadow.WidthInner = 19;
             this.gbButton1.Shadow.WidthOuter = 4;
@@ -202,7 +201,7 @@ namespace Norvabex.Com.UI
             // gbContentBox
             // 
             this.gbContentBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbContentBox.Background.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
+            this.gbContentBox.Background.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbContentBox.Background.DisableGradientColor1 = System.Drawing.Color.Gray;
             this.gbContentBox.Background.DisableGradientColor2 = System.Drawing.Color.Gray;
             this.gbContentBox.Background.DisableInnerColor = System.Drawing.Color.DimGray;
@@ -216,7 +215,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Background.IsPressInnerShadow = false;
             this.gbContentBox.Background.OpacityGlowValue = 0.4D;
             this.gbContentBox.Background.OpacityShainValue = 200;
-            this.gbContentBox.Background.PaintingMode = Norvabex.Com.UI.KSExtension.CBackgroundProperty.PaintingModes.SolidColor;
+            this.gbContentBox.Background.PaintingMode = Norvabex.Com.UI.CBackgroundProperty.PaintingModes.SolidColor;
             this.gbContentBox.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Background.PressInnerColor = System.Drawing.Color.Black;
@@ -225,7 +224,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbContentBox.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect1")));
             this.gbContentBox.Border.Color = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(185)))), ((int)(((byte)(0)))));
-            this.gbContentBox.Border.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
+            this.gbContentBox.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbContentBox.Border.IsPressed = false;
             this.gbContentBox.Border.PressBorderColor = System.Drawing.Color.White;
             this.gbContentBox.Border.Round = 4;
@@ -246,7 +245,7 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Label.PressColor = System.Drawing.Color.LimeGreen;
             this.gbContentBox.Label.Text = "";
             this.gbContentBox.Label.TextGap = new System.Drawing.Size(80, -20);
-            this.gbContentBox.Label.TextStyle = Norvabex.Com.UI.KSExtension.TextStylesEnum.Outline;
+            this.gbContentBox.Label.TextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             this.gbContentBox.Label.TextStyleBackColor = System.Drawing.Color.White;
             this.gbContentBox.Label.Visible = true;
             this.gbContentBox.Label2.Color = System.Drawing.Color.Black;
@@ -260,15 +259,15 @@ namespace Norvabex.Com.UI
             this.gbContentBox.Label2.PressColor = System.Drawing.Color.LimeGreen;
             this.gbContentBox.Label2.Text = "";
             this.gbContentBox.Label2.TextGap = new System.Drawing.Size(1, 1);
-            this.gbContentBox.Label2.TextStyle = Norvabex.Com.UI.KSExtension.TextStylesEnum.Default;
+            this.gbContentBox.Label2.TextStyle = Norvabex.Com.UI.TextStylesEnum.Default;
             this.gbContentBox.Label2.TextStyleBackColor = System.Drawing.Color.Black;
             this.gbContentBox.Label2.Visible = true;
             this.gbContentBox.Location = new System.Drawing.Point(4, 42);
             this.gbContentBox.Name = "gbContentBox";
             this.gbContentBox.Shadow.ColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbContentBox.Shadow.ColorOuter = System.Drawing.Color.Black;
-            this.gbContentBox.Shadow.CornerRoundMode = Norvabex.Com.UI.KSExtension.CornerRoundMode.All;
-            this.gbContentBox.Shadow.Mode = Norvabex.Com.UI.KSExtension.CShadowProperty.Modes.Outer;
+            this.gbContentBox.Shadow.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
+            this.gbContentBox.Shadow.Mode = Norvabex.Com.UI.CShadowProperty.Modes.Outer;
             this.gbContentBox.Shadow.Round = 4;
             this.gbContentBox.Shadow.WidthInner = 19;
             this.gbContentBox.Shadow.WidthOuter = 4;
@@ -365,7 +364,7 @@ namespace Norvabex.Com.UI
             this.userSmallTitleBar1.TitleText = "IC 거래 진행 상황";
             this.userSmallTitleBar1.TitleText2 = "";
             this.userSmallTitleBar1.TitleTextBackColor = System.Drawing.Color.White;
-            this.userSmallTitleBar1.TitleTextStyle = Norvabex.Com.UI.KSExtension.TextStylesEnum.Outline;
+            this.userSmallTitleBar1.TitleTextStyle = Norvabex.Com.UI.TextStylesEnum.Outline;
             // 
             // KSProgress
             // 

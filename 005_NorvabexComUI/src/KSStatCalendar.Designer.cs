@@ -62,7 +62,7 @@ namespace Norvabex.Com.UI
             this.gbLayout.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbLayout.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbLayout.Background.PressInnerColor = System.Drawing.Color.Black;
-            this.gbLayout.Background.Round = 6F;
+            this.gbLayout.Background.Round = 6;
             this.gbLayout.Background.ShainRate = 2F;
             this.gbLayout.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbLayout.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect")));
@@ -70,9 +70,9 @@ namespace Norvabex.Com.UI
             this.gbLayout.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.TOP;
             this.gbLayout.Border.IsPressed = false;
             this.gbLayout.Border.PressBorderColor = System.Drawing.Color.White;
-            this.gbLayout.Border.Round = 6F;
+            this.gbLayout.Border.Round = 6;
             this.gbLayout.Border.Visible = true;
-            this.gbLayout.Border.Width = 1F;
+            this.gbLayout.Border.Width = 1;
             this.gbLayout.Controls.Add(this.pnlWeek);
             this.gbLayout.Controls.Add(this.pnlDays);
             this.gbLayout.Label.Color = System.Drawing.Color.Black;
@@ -142,7 +142,7 @@ namespace Norvabex.Com.UI
             this.gbHeader.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbHeader.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.gbHeader.Background.PressInnerColor = System.Drawing.Color.Black;
-            this.gbHeader.Background.Round = 4F;
+            this.gbHeader.Background.Round = 4;
             this.gbHeader.Background.ShainRate = 2F;
             this.gbHeader.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbHeader.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect1")));
@@ -150,9 +150,9 @@ namespace Norvabex.Com.UI
             this.gbHeader.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.BOTTOM;
             this.gbHeader.Border.IsPressed = false;
             this.gbHeader.Border.PressBorderColor = System.Drawing.Color.White;
-            this.gbHeader.Border.Round = 4F;
+            this.gbHeader.Border.Round = 4;
             this.gbHeader.Border.Visible = true;
-            this.gbHeader.Border.Width = 1F;
+            this.gbHeader.Border.Width = 1;
             this.gbHeader.Controls.Add(this.gbBtnNextYear);
             this.gbHeader.Controls.Add(this.gbBtnPrevYear);
             this.gbHeader.Controls.Add(this.gbBtnNextMonth);
@@ -208,7 +208,7 @@ namespace Norvabex.Com.UI
             this.gbBtnNextYear.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbBtnNextYear.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbBtnNextYear.Background.PressInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbBtnNextYear.Background.Round = 6F;
+            this.gbBtnNextYear.Background.Round = 6;
             this.gbBtnNextYear.Background.ShainRate = 2F;
             this.gbBtnNextYear.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbBtnNextYear.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect2")));
@@ -216,9 +216,9 @@ namespace Norvabex.Com.UI
             this.gbBtnNextYear.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbBtnNextYear.Border.IsPressed = false;
             this.gbBtnNextYear.Border.PressBorderColor = System.Drawing.Color.Silver;
-            this.gbBtnNextYear.Border.Round = 6F;
+            this.gbBtnNextYear.Border.Round = 6;
             this.gbBtnNextYear.Border.Visible = true;
-            this.gbBtnNextYear.Border.Width = 1F;
+            this.gbBtnNextYear.Border.Width = 1;
             this.gbBtnNextYear.Label.Color = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbBtnNextYear.Label.ContentAlignText = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbBtnNextYear.Label.Font = new System.Drawing.Font("맑은 고딕", 11.25F, System.Drawing.FontStyle.Bold);
@@ -271,7 +271,7 @@ namespace Norvabex.Com.UI
             this.gbBtnPrevYear.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbBtnPrevYear.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbBtnPrevYear.Background.PressInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbBtnPrevYear.Background.Round = 6F;
+            this.gbBtnPrevYear.Background.Round = 6;
             this.gbBtnPrevYear.Background.ShainRate = 2F;
             this.gbBtnPrevYear.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbBtnPrevYear.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect3")));
@@ -279,9 +279,9 @@ namespace Norvabex.Com.UI
             this.gbBtnPrevYear.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbBtnPrevYear.Border.IsPressed = false;
             this.gbBtnPrevYear.Border.PressBorderColor = System.Drawing.Color.Silver;
-            this.gbBtnPrevYear.Border.Round = 6F;
+            this.gbBtnPrevYear.Border.Round = 6;
             this.gbBtnPrevYear.Border.Visible = true;
-            this.gbBtnPrevYear.Border.Width = 1F;
+            this.gbBtnPrevYear.Border.Width = 1;
             this.gbBtnPrevYear.Label.Color = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbBtnPrevYear.Label.ContentAlignText = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbBtnPrevYear.Label.Font = new System.Drawing.Font("맑은 고딕", 11.25F, System.Drawing.FontStyle.Bold);
@@ -334,7 +334,7 @@ namespace Norvabex.Com.UI
             this.gbBtnNextMonth.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbBtnNextMonth.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbBtnNextMonth.Background.PressInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbBtnNextMonth.Background.Round = 6F;
+            this.gbBtnNextMonth.Background.Round = 6;
             this.gbBtnNextMonth.Background.ShainRate = 2F;
             this.gbBtnNextMonth.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbBtnNextMonth.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect4")));
@@ -342,9 +342,9 @@ namespace Norvabex.Com.UI
             this.gbBtnNextMonth.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbBtnNextMonth.Border.IsPressed = false;
             this.gbBtnNextMonth.Border.PressBorderColor = System.Drawing.Color.Silver;
-            this.gbBtnNextMonth.Border.Round = 6F;
+            this.gbBtnNextMonth.Border.Round = 6;
             this.gbBtnNextMonth.Border.Visible = true;
-            this.gbBtnNextMonth.Border.Width = 1F;
+            this.gbBtnNextMonth.Border.Width = 1;
             this.gbBtnNextMonth.Label.Color = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbBtnNextMonth.Label.ContentAlignText = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbBtnNextMonth.Label.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Bold);
@@ -397,7 +397,7 @@ namespace Norvabex.Com.UI
             this.gbBtnPrevMonth.Background.PressGradientColor1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.gbBtnPrevMonth.Background.PressGradientColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(208)))), ((int)(((byte)(72)))));
             this.gbBtnPrevMonth.Background.PressInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.gbBtnPrevMonth.Background.Round = 6F;
+            this.gbBtnPrevMonth.Background.Round = 6;
             this.gbBtnPrevMonth.Background.ShainRate = 2F;
             this.gbBtnPrevMonth.Background.SolidColor = System.Drawing.Color.Empty;
             this.gbBtnPrevMonth.Border.BoundRect = ((System.Drawing.RectangleF)(resources.GetObject("resource.BoundRect5")));
@@ -405,9 +405,9 @@ namespace Norvabex.Com.UI
             this.gbBtnPrevMonth.Border.CornerRoundMode = Norvabex.Com.UI.CornerRoundMode.All;
             this.gbBtnPrevMonth.Border.IsPressed = false;
             this.gbBtnPrevMonth.Border.PressBorderColor = System.Drawing.Color.Silver;
-            this.gbBtnPrevMonth.Border.Round = 6F;
+            this.gbBtnPrevMonth.Border.Round = 6;
             this.gbBtnPrevMonth.Border.Visible = true;
-            this.gbBtnPrevMonth.Border.Width = 1F;
+            this.gbBtnPrevMonth.Border.Width = 1;
             this.gbBtnPrevMonth.Label.Color = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(38)))), ((int)(((byte)(82)))));
             this.gbBtnPrevMonth.Label.ContentAlignText = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbBtnPrevMonth.Label.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Bold);

@@ -12,9 +12,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using C1.C1Excel;
 using C1.Win.C1Input;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Norvabex.Com.UI
 {

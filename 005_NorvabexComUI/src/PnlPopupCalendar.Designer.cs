@@ -1,7 +1,3 @@
-using Norvabex.Com.DAL;
-using Norvabex.Util;
-using Norvabex.Com.Models;
-
 namespace Norvabex.Com.UI
 {
     partial class PnlPopupCalendar

@@ -12,10 +12,6 @@ using System.Windows.Forms;
 using C1.Win.C1Input;
 using System.Resources;
 
-using Norvabex.Com.DAL;
-using Norvabex.Util;
-using Norvabex.Com.Models;
-
 using Norvabex.Com.UI;
 using Norvabex.Com.UI.TitleBar;
 

@@ -116,7 +116,7 @@ namespace C1.Win.C1FlexGrid
         public void BeginInit() { ((ISupportInitialize)View).BeginInit(); }
         public void EndInit() { ((ISupportInitialize)View).EndInit(); }
 
-        public new BorderStyle BorderStyle
+        public BorderStyle BorderStyle
         {
             get { return View.BorderStyle; }
             set { View.BorderStyle = value; }

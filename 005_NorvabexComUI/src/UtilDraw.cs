@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Drawing.Text;
 using System.Runtime.InteropServices;
 
 namespace Norvabex.Com.UI
@@ -95,7 +94,7 @@ namespace Norvabex.Com.UI
         /// Draws text into rect as prop asks. Outline draws a rim in styleBackColor around the
         /// letters, OutlineBlack and OutlineWhite a black or white rim; Emboss puts a copy in
         /// styleBackColor one pixel down and right, Chisel one pixel up and left. Default is plain
-        /// anti-aliased text and None plain text without anti-aliasing.
+        /// text and None plain text without anti-aliasing, for black and white print.
         /// </summary>
         public static void DrawText(Graphics g, Rectangle rect, TextProperty prop, Color styleBackColor, string text)
         {
@@ -108,22 +107,32 @@ namespace Norvabex.Com.UI
                 using (StringFormat format = CreateFormat(prop.TextAlignment))
                 using (Brush brush = new SolidBrush(prop.Color))
                 {
-                    g.TextRenderingHint = prop.TextStyle == TextStylesEnum.None ? TextRenderingHint.SingleBitPerPixelGridFit : TextRenderingHint.AntiAliasGridFit;
                     switch (prop.TextStyle)
                     {
+                        case TextStylesEnum.None:
                         case TextStylesEnum.Outline:
                         case TextStylesEnum.OutlineBlack:
                         case TextStylesEnum.OutlineWhite:
-                            Color rim = prop.TextStyle == TextStylesEnum.Outline ? styleBackColor
-                                : (prop.TextStyle == TextStylesEnum.OutlineBlack ? Color.Black : Color.White);
+                            // The letters as a path: filled without smoothing for None, which
+                            // text drawing itself does not give everywhere, or rimmed and filled.
                             using (GraphicsPath path = new GraphicsPath())
-                            using (Pen pen = new Pen(rim, 3f))
                             {
                                 path.AddString(text, prop.Font.FontFamily, (int)prop.Font.Style, prop.Font.SizeInPoints * g.DpiY / 72f, rect, format);
-                                pen.LineJoin = LineJoin.Round;
-                                g.SmoothingMode = SmoothingMode.AntiAlias;
-                                g.DrawPath(pen, path);
-                                g.FillPath(brush, path);
+                                if (prop.TextStyle == TextStylesEnum.None)
+                                {
+                                    g.SmoothingMode = SmoothingMode.None;
+                                    g.FillPath(brush, path);
+                                    return;
+                                }
+                                Color rim = prop.TextStyle == TextStylesEnum.Outline ? styleBackColor
+                                    : (prop.TextStyle == TextStylesEnum.OutlineBlack ? Color.Black : Color.White);
+                                using (Pen pen = new Pen(rim, 3f))
+                                {
+                                    pen.LineJoin = LineJoin.Round;
+                                    g.SmoothingMode = SmoothingMode.AntiAlias;
+                                    g.DrawPath(pen, path);
+                                    g.FillPath(brush, path);
+                                }
                             }
                             return;
                         case TextStylesEnum.Emboss:

@@ -6,7 +6,7 @@
  *   /taxws/WsBelvabex.asmx    BelvabexHelper's WebService call                 (Asp2Service.cs)
  *   /posws/<Svc>.asmx         the posws services of part 003's Net/WsBase(2)   (PosService.cs)
  * GET answers 200, GET ?wsdl the document/literal SOAP 1.1 WSDL that ServiceDescriptionReflector makes
- * from the stand-in [WebService] class, and POST runs the SOAP 1.1 operation named in the body; an
+ * from the stand-in [WebService] class, and POST runs the SOAP 1.1 operation its SOAPAction names; an
  * operation the class doesn't have answers a SOAP fault. Clients reach the Asp2 and tax paths through
  * http_proxy=http://127.0.0.1:PORT, since their host names are constants.
  */
@@ -135,8 +135,9 @@ namespace WebServiceStandIn
             return ms.ToArray();
         }
 
-        // Runs the operation that the body's first element names, with the arguments read by parameter
-        // name, and answers the wrapped document/literal response: <Op>Result, then the out parameters.
+        // Runs the operation that the SOAPAction header names, with the arguments read by parameter name from
+        // the body's first element, and answers the wrapped document/literal response: <Op>Result, then the
+        // out parameters.
         static byte[] Call(Type svc, byte[] body, string soapAction, out int status)
         {
             XmlDocument doc = new XmlDocument();
@@ -147,8 +148,9 @@ namespace WebServiceStandIn
             {
                 if (n is XmlElement) { op = (XmlElement)n; break; }
             }
-            MethodInfo method = op == null ? null : svc.GetMethod(op.LocalName);
-            if (method == null || method.GetCustomAttribute<WebMethodAttribute>() == null)
+            string action = (soapAction ?? "").Trim('"');
+            MethodInfo method = svc.GetMethod(action.Substring(action.LastIndexOf('/') + 1));
+            if (op == null || method == null || method.GetCustomAttribute<WebMethodAttribute>() == null)
             {
                 return Fault("Server did not recognize the value of HTTP Header SOAPAction: " + soapAction);
             }

@@ -31,13 +31,15 @@ namespace Norvabex.Tests
         public void MessageBoxReturnsTheButtonClicked()
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            int ticks = 0;
             timer.Tick += (s, e) =>
             {
                 KSMessageBox box = Application.OpenForms.OfType<KSMessageBox>().FirstOrDefault();
                 UserGroupBox yes = box?.Controls.OfType<UserGroupBox>().FirstOrDefault(b => b.Visible && b.GroupBoxText == "예");
-                if (yes == null) return;
+                if (yes == null && ++ticks < 20) return;
                 timer.Stop();
-                Click(yes);
+                // Without the button the dialog is closed unanswered, so the test fails instead of waiting.
+                if (yes != null) Click(yes); else box?.Close();
             };
             timer.Start();
 

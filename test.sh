@@ -7,4 +7,4 @@ cd "$(dirname "$0")"
 dotnet build Norvabex.sln
 bash stubs/standins.sh start
 trap 'bash stubs/standins.sh stop' EXIT
-xvfb-run -a dotnet test Norvabex.sln --no-build
+LD_PRELOAD="$NORVABEX_MODEM_SHIM" xvfb-run -a dotnet test Norvabex.sln --no-build

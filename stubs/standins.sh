@@ -21,6 +21,11 @@ launch() {      # launch NAME COMMAND...: start COMMAND in the background, log t
 
 start() {
     mkdir -p "$NORVABEX_RUN_DIR"
+    # payments: VAN/CAT, gift and Kaffa/KSPay servers; the serial port peer
+    make -s -C stubs/native
+    launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe
+    launch serialpeer stubs/native/bin/serialpeer "$NORVABEX_SERIAL_DIR/$NORVABEX_SERIAL_COM" "$NORVABEX_SERIAL_RECORD"
+    wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
 }
 
 stop() {

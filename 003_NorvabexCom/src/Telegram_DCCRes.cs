@@ -72,8 +72,8 @@ namespace Norvabex.Com
             fields.Add(new TelegramField(13, "CmsCurrNo", TelegramFieldType.Charactor, new TelegramFieldLength(3), ""));
             // The commission amount mirrors CurrAmount: twelve positions, followed by a one-wide
             // Number field.
-            fields.Add(new TelegramField(14, "CmsCurrAmount", TelegramFieldType.Number2, new TelegramFieldLength(12), 0));
-            fields.Add(new TelegramField(15, "CmsCurrMinUnit", TelegramFieldType.Number, new TelegramFieldLength(1), 0));
+            fields.Add(new TelegramField(14, "CmdCurrAmount", TelegramFieldType.Number2, new TelegramFieldLength(12), 0));
+            fields.Add(new TelegramField(15, "CmdCurrMinUnit", TelegramFieldType.Number, new TelegramFieldLength(1), 0));
             // The only entry with a non-empty default.
             fields.Add(new TelegramField(16, "CmsPrint", TelegramFieldType.Charactor, new TelegramFieldLength(1), "Y"));
             

@@ -54,12 +54,11 @@ namespace Norvabex.Com
             fields.Add(new TelegramField(2, "Installment", TelegramFieldType.Charactor, new TelegramFieldLength(2, false), ""));
             fields.Add(new TelegramField(3, "CashConsumer", TelegramFieldType.Charactor, new TelegramFieldLength(1, false), ""));
             fields.Add(new TelegramField(4, "CashCancelType", TelegramFieldType.Charactor, new TelegramFieldLength(1, false), ""));
-            // In the layout the four amounts come in the order TotalAmount, Tax, FreeAmount, Tips,
+            // In the layout the four amounts come in the order TotalAmount, Tax, Free, Tips,
             // which differs from the property order below.
             fields.Add(new TelegramField(5, "TotalAmount", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             fields.Add(new TelegramField(6, "Tax", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
-            // The layout calls this field FreeAmount, while the property is Free.
-            fields.Add(new TelegramField(7, "FreeAmount", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
+            fields.Add(new TelegramField(7, "Free", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             fields.Add(new TelegramField(8, "Tips", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             // OrgApprDate's 6 characters exactly fit the YYMMDD form noted on its property.
             fields.Add(new TelegramField(9, "OrgApprDate", TelegramFieldType.Charactor, new TelegramFieldLength(6, false), ""));
@@ -119,7 +118,7 @@ namespace Norvabex.Com
         /// </summary>
         public double Free
         {
-            // Free is the property paired with the FreeAmount field in DefineFields.
+            // Free is the property paired with the Free field in DefineFields.
             get { return _free; }
             set { _free = value; }
         }

@@ -60,7 +60,7 @@ namespace Norvabex.Com
             // properties. TelegramNo is the only plain Number field in this layout.
             fields.Add(new TelegramField(5, "TotalAmount", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             fields.Add(new TelegramField(6, "Tax", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
-            fields.Add(new TelegramField(7, "FreeAmount", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
+            fields.Add(new TelegramField(7, "Free", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             fields.Add(new TelegramField(8, "Tips", TelegramFieldType.Number2, new TelegramFieldLength(9, false), 0));
             // ApprDate is 13 wide in the layout, but its getter returns one character less, so a
             // full 13-character value reads back as 12.

@@ -164,11 +164,12 @@ namespace Norvabex.Tests
             Assert.Equal("가맹점1234567890", Approved<Telegram_204KWRes>(Norverix().CreditApproval(new Telegram_204KW { TerminalNo = "DPT0TEST01", BizNo = "1234567890" })).Name);
             Assert.Equal("DPT0TEST01", Approved<Telegram_204NORes>(Norverix().CreditApproval(new Telegram_204NO { TerminalNo = "DPT0TEST01" })).TerminalNo);
 
-            CreditResult term = Norverix().CreditApproval(new Telegram_TERM { TransType = "D1", TotalAmount = 1000, TelegramNo = 7 });
+            CreditResult term = Norverix().CreditApproval(new Telegram_TERM { TransType = "D1", TotalAmount = 1000, Free = 300, TelegramNo = 7 });
             Assert.Equal(CreditResultType.Success, term.Type);
             Telegram_TERMRes tr = Assert.IsType<Telegram_TERMRes>(term.Response);
             Assert.Equal("O", tr.Status);
             Assert.Equal(1000, tr.TotalAmount);
+            Assert.Equal(300, tr.Free);
             Assert.Equal(12, tr.ApprDate.Length + 1);
         }
 

@@ -21,6 +21,8 @@ launch() {      # launch NAME COMMAND...: start COMMAND in the background, log t
 
 start() {
     mkdir -p "$NORVABEX_RUN_DIR"
+    launch webservice mono stubs/WebService/bin/Debug/net48/WebServiceStandIn.exe "$NORVABEX_WS_PORT"
+    wait_port "$NORVABEX_WS_PORT"
     # payments: VAN/CAT, gift and Kaffa/KSPay servers; the serial port peer
     make -s -C stubs/native
     launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe

@@ -32,7 +32,15 @@ namespace Example
             string serverTime;
             Console.WriteLine("Server clock: " + (AppDefine.Asp2Helper.GetDateTime(out serverTime, out errMsg) ? serverTime : "failed: " + errMsg));
 
-            // ---- Payments (issue 9): add this part's main path here ----
+            // ---- Payments (issue 9): one card approval (MS track) through the VAN, the stand-in on NORVABEX_VAN_PORT ----
+            CreditHelper credit = new CreditHelper(VANType.NORVERIX);
+            credit.ServerIP = "127.0.0.1";
+            credit.ServerPort = int.Parse(Env("NORVABEX_VAN_PORT", "18101"));
+            CreditResult card = credit.CreditApproval(new Telegram_SI240 { TransType = "MS", TerminalNo = "DPT0TEST01", TelegramNo = 1,
+                TrackII = "9410123412341234=2512", TotalAmount = 15000, Tax = 1364, SupplyAmount = 13636 });
+            Telegram_SI240Res approval = card.Response as Telegram_SI240Res;
+            Console.WriteLine("Card approval: " + card.Type + (card.Type == CreditResultType.Success
+                ? ", status " + approval.Status + " " + approval.Message1 + ", approval no " + approval.ApprNo : ": " + card.ErrorMessage.TrimEnd('\0')));
 
             // ---- Database, settings and utilities (issue 10): add this part's main path here ----
 

@@ -6,6 +6,7 @@
  * same name carried over (terminal and telegram numbers, amounts), status "O", an approval number
  * derived from the telegram number and amount, dates of now. A request with a blank terminal number
  * is refused (status "X"), as is one that no class parses. The connection is closed after the reply.
+ * (KsSockServer listens on every address of the port: it binds a given IP only if the host lists it.)
  */
 using System;
 using System.Collections.Generic;
@@ -55,7 +56,7 @@ namespace PayServer
             else _server.Send(e.ClientID, reply, out err);
         }
 
-        public byte[] Answer(byte[] data)
+        private byte[] Answer(byte[] data)
         {
             ITelegram req = null, parsedOnly = null;
             foreach (Type t in _requests)

@@ -181,9 +181,8 @@ namespace Norvabex.Com.UI
                 }
                 pnlWeek.Controls.Add(lb);
             }
-            // Draws the current month without the header being rewritten; the header keeps its
-            // designer text until ActiveDate or SetSalesDailyData is set.
             DrawCalendarDay(_y, _m);
+            ShowDateText();
 
         }
 
@@ -421,6 +420,7 @@ namespace Norvabex.Com.UI
                         // Must follow DrawDayButton, which sets the cell's labels; this call then
                         // adds the sales text and updates both running sums.
                         SetSaleDataInDay(gb, rDate);
+                        gb.Click += new EventHandler(gb_Click);
                         m++;
                     }
                     else if (idx <= i && idx + 7 >= i)

@@ -204,9 +204,8 @@ namespace Norvabex.Com.UI
                 this.pnlWeek.Controls.Add(lb);
             }
 
-            // The header is not rewritten here; its text changes on the first navigation or
-            // ActiveDate assignment.
             this.DrawCalendarDay(this._y, this._m);
+            this.ShowDateText();
         }
 
         private void gbBtnOK_Click(object sender, EventArgs e)

@@ -22,6 +22,15 @@ namespace C1.Win.C1InputPanel
         }
 
         /// <summary>
+        /// The date shown and picked.
+        /// </summary>
+        public DateTime Value
+        {
+            get { return ((DateTimePicker)Control).Value; }
+            set { ((DateTimePicker)Control).Value = value; }
+        }
+
+        /// <summary>
         /// Kept for the caller; the DateTimePicker draws its text in its own place.
         /// </summary>
         public HorizontalAlignment TextAlign { get; set; }

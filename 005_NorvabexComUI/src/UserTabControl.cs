@@ -44,6 +44,7 @@ namespace Norvabex.Com.UI {
                 _selectedIndex = value;
                 SetTabActive(GetTabButton(_selectedIndex));
                 this.Invalidate();
+                SelectedIndexChanged(this, EventArgs.Empty);
             }
         }
 

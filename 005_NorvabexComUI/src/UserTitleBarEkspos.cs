@@ -244,10 +244,10 @@ namespace Norvabex.Com.UI
             if (BtnCloseClick != null)
             {
                 // Control.Invoke runs the handlers synchronously on the thread that owns this
-                // control's handle. With no arguments given, an EventHandler receives this title
-                // bar as sender and EventArgs.Empty, not the clicked picture box or the original
-                // click arguments.
-                Invoke(BtnCloseClick, null);
+                // control's handle. They receive this title bar as sender and EventArgs.Empty, not
+                // the clicked picture box or the original click arguments (given explicitly: only
+                // Windows fills them in for an EventHandler invoked without arguments).
+                Invoke(BtnCloseClick, this, EventArgs.Empty);
             }
         }
 
@@ -259,7 +259,7 @@ namespace Norvabex.Com.UI
             // Same pattern as the close button; the host decides what maximizing means.
             if (BtnMaxClick != null)
             {
-                Invoke(BtnMaxClick, null);
+                Invoke(BtnMaxClick, this, EventArgs.Empty);
             }
         }
 
@@ -271,7 +271,7 @@ namespace Norvabex.Com.UI
             // Same pattern as the close button; the host decides what minimizing means.
             if (BtnMinClick != null)
             {
-                Invoke(BtnMinClick, null);
+                Invoke(BtnMinClick, this, EventArgs.Empty);
             }
         }
 

@@ -351,9 +351,9 @@ namespace Norvabex.Com.UI
                                 case InputSelectionDataTypeEnum.Static:
                                     break;
                                 // Combo hosts are hooked rather than wrapped: the inner box's
-                                // GotFocus selects the field, and the wrapper's Tag carries the
-                                // key because DataControl_Click finds the key two parents up from
-                                // the inner box.
+                                // GotFocus selects the field, which DataControl_Click finds by the
+                                // wrapper two parents up from the inner box; the wrapper's Tag
+                                // starts as the key.
                                 case InputSelectionDataTypeEnum.Combo:
                                     ((UserComboBox)obj).cbo.GotFocus += new EventHandler(DataControl_Click);
                                     // EnterKeyEnable is read only at this point, so changing it
@@ -579,13 +579,15 @@ namespace Norvabex.Com.UI
             string key = "";
             object obj = null;
 
-            // A combo's inner box reaches the UserComboBox two parents up, whose Tag holds the
-            // key; other editors must carry the key as their Name.
+            // A combo's inner box reaches the UserComboBox two parents up, and the field holding
+            // it gives the key (its Tag may since hold a SetValue tag value); other editors must
+            // carry the key as their Name.
             if (sender is InputComboBox)
             {
                 InputComboBox cbo = (InputComboBox)sender;
-                key = cbo.Parent.Parent.Tag.ToString();
                 obj = cbo.Parent.Parent;
+                foreach (KeyValuePair<string, List<object>> kvp in this)
+                    if (kvp.Value.Contains(obj)) key = kvp.Key;
             }
             else
             {

@@ -3,8 +3,8 @@
  * when the day changes. Every write takes the same static lock that guards singleton creation,
  * calls CheckDate, and writes through an auto-flushing StreamWriter. The WriteLine variants prefix
  * a millisecond timestamp. The path-and-filename overloads store the new target before the date
- * check, but CheckDate reads it only when it reopens the file. _logQueue_DidEnqueue drains queued
- * entries under the same lock and writes each one the same way.
+ * check, and CheckDate reopens the file when the day or the target changes. _logQueue_DidEnqueue
+ * drains queued entries under the same lock and writes each one the same way.
  */
 using System;
 using System.Diagnostics;
@@ -74,6 +74,7 @@ namespace Norvabex.Com
         /// </summary>
         private DateTime _curDate;	// 현재 체크된 날짜
         private StreamWriter _stream;	// 로그 출력용 스트림 writer
+        private string _openTarget;	// 열린 로그의 디렉토리|파일명
         /// <summary>
         /// The handler reads each entry as { kind, message, path, filename }. Kind "l" means a
         /// timestamped line, and any other kind means raw text.
@@ -181,8 +182,8 @@ namespace Norvabex.Com
         {
             lock (_dummy)
             {
-                // Stored for CheckDate, which uses them only when it opens a file. That happens on
-                // the first write, or on the first write after midnight.
+                // Stored for CheckDate, which opens the file they name on the first write, on the
+                // first write after midnight, and whenever they differ from the open file's.
                 _path = path;
                 _fileName = filename;
 
@@ -277,11 +278,12 @@ namespace Norvabex.Com
         /// </summary>
         private void CheckDate()
         {
-            // check log date yesterday
-            if (_curDate.CompareTo(DateTime.Today) != 0)
+            // check log date yesterday, or another log directory or filename
+            if (_curDate.CompareTo(DateTime.Today) != 0 || _openTarget != _path + "|" + _fileName)
             {
                 // close logs
                 if (_stream != null) _stream.Close();
+                _openTarget = _path + "|" + _fileName;
 
                 // regenerate logs
                 _stream = new StreamWriter(GenerateFilename, true) { AutoFlush = true };

@@ -1012,14 +1012,14 @@ namespace Norvabex.Com
 
                     if (tmpCode != -1)
                     {
-                        // With checkdup, a number equal to the stored one (or to beginNo when no
-                        // row exists) is moved up by one: stored 5 and no 5 gives 6.
+                        // With checkdup, a number equal to the stored one (or to the one before
+                        // beginNo when no row exists) is moved up by one: stored 5 and no 5 gives 6.
                         if (checkdup)
                         {
                             int dbLast = 0;
                             if (tmpCode == 0)
                             {
-                                dbLast = beginNo;
+                                dbLast = beginNo - 1;
                             }
                             else
                             {
@@ -1107,7 +1107,7 @@ namespace Norvabex.Com
         {
             IniFile iniFile = new IniFile(iniPath);
 
-            String returnStr = iniFile.GetString("Printer", msrType, "norverix");
+            String returnStr = iniFile.GetString("Printer", msrType, "");
             if (returnStr == "")
             {
                 switch (AppDefine.PosConfig.MSRType)
@@ -1159,7 +1159,7 @@ namespace Norvabex.Com
         {
             IniFile iniFile = new IniFile(iniPath);
 
-            String returnStr = iniFile.GetString("Signpad", item, "38400");
+            String returnStr = iniFile.GetString("Signpad", item, "");
             if (returnStr == "")
             {
                 switch (item.ToLower())

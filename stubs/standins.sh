@@ -21,7 +21,7 @@ launch() {      # launch NAME COMMAND...: start COMMAND in the background, log t
 
 start() {
     mkdir -p "$NORVABEX_RUN_DIR"
-    launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql
+    launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
     wait_port "$NORVABEX_SQL_PORT"
 }
 

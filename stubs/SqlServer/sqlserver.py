@@ -11,7 +11,7 @@ sys.dm_exec_connections, @@SPID).
 Settings (environment): NORVABEX_SQL_PORT (14330), NORVABEX_SQL_DB (the SQLite file, made anew at each start),
 NORVABEX_SQL_USER and NORVABEX_SQL_PASSWORD (the one login it accepts). Arguments: T-SQL scripts run at start.
 """
-import datetime, os, re, socket, socketserver, sqlite3, struct, sys, threading
+import datetime, os, re, socket, socketserver, sqlite3, struct, sys
 
 PORT = int(os.environ.get("NORVABEX_SQL_PORT", "14330"))
 DB = os.environ.get("NORVABEX_SQL_DB") or os.path.join(os.environ.get("NORVABEX_RUN_DIR", "/tmp/norvabex-standins"), "sqlserver.db")
@@ -265,7 +265,7 @@ class Session(socketserver.BaseRequestHandler):
                 elif kind == 0x0E:
                     self.transaction(data)
                 else:
-                    self.request_(kind, data)
+                    self.statement(kind, data)
         except (ConnectionError, OSError):
             pass
         finally:
@@ -339,7 +339,7 @@ class Session(socketserver.BaseRequestHandler):
         except sqlite3.Error as e:
             self.send(error(*sql_error(e)) + done(0x02))
 
-    def request_(self, kind, data):
+    def statement(self, kind, data):
         rpc = kind == 0x03
         p = struct.unpack_from("<I", data, 0)[0]  # past ALL_HEADERS
         try:
@@ -347,9 +347,12 @@ class Session(socketserver.BaseRequestHandler):
                 sql, values = data[p:].decode("utf-16-le"), {}
             elif rpc:
                 n = struct.unpack_from("<H", data, p)[0]
-                name = "sp_executesql" if n == 0xFFFF and struct.unpack_from("<H", data, p + 2)[0] == 10 else \
-                    data[p + 2:p + 2 + 2 * n].decode("utf-16-le") if n != 0xFFFF else "#%d" % struct.unpack_from("<H", data, p + 2)[0]
-                p += (4 if n == 0xFFFF else 2 + 2 * n) + 2
+                if n == 0xFFFF:  # a procedure number: 10 is sp_executesql
+                    proc = struct.unpack_from("<H", data, p + 2)[0]
+                    name, p = "sp_executesql" if proc == 10 else "#%d" % proc, p + 4
+                else:
+                    name, p = data[p + 2:p + 2 + 2 * n].decode("utf-16-le"), p + 2 + 2 * n
+                p += 2  # option flags
                 params = []
                 while p < len(data):
                     pname = data[p + 1:p + 1 + 2 * data[p]].decode("utf-16-le")

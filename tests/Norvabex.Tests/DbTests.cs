@@ -185,6 +185,12 @@ namespace Norvabex.Tests
                 UtilApp.GetCloseDateTime(ref from, ref to);
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", from);
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", to);
+
+                // A business day past midnight books the small hours to the day before.
+                AppDefine.SaleEnvironment.CloseTime[0, 0] = "06:00";
+                AppDefine.SaleEnvironment.CloseTime[0, 1] = "04:00";
+                Assert.Equal("2024-02-29", UtilApp.GetSaleDate("2024-03-01 02:30:00"));
+                Assert.Equal("2024-03-01", UtilApp.GetSaleDate("2024-03-01 04:00:00"));
             }
             finally
             {

@@ -21,6 +21,13 @@ launch() {      # launch NAME COMMAND...: start COMMAND in the background, log t
 
 start() {
     mkdir -p "$NORVABEX_RUN_DIR"
+    launch webservice mono stubs/WebService/bin/Debug/net48/WebServiceStandIn.exe "$NORVABEX_WS_PORT"
+    wait_port "$NORVABEX_WS_PORT"
+    # payments: VAN/CAT, gift and Kaffa/KSPay servers; the serial port peer
+    make -s -C stubs/native
+    launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe
+    launch serialpeer stubs/native/bin/serialpeer "$NORVABEX_SERIAL_DIR/$NORVABEX_SERIAL_COM" "$NORVABEX_SERIAL_RECORD"
+    wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
     launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
     wait_port "$NORVABEX_SQL_PORT"
 }

@@ -1,0 +1,54 @@
+/*
+ * The example program: starts the back-end parts the way the point-of-sale program that loads them does,
+ * one block a part, each printing what came back. start.sh builds it, starts the stand-ins of stubs/ it
+ * needs and runs it. The program keeps its settings in the registry under NORVABEX_REG_PATH.
+ */
+using System;
+using Norvabex.Com;
+
+namespace Example
+{
+    static class Program
+    {
+        static string Env(string name, string value)
+        {
+            return Environment.GetEnvironmentVariable(name) ?? value;
+        }
+
+        static int Main()
+        {
+            string regPath = Env("NORVABEX_REG_PATH", @"Software\NorvabexExample");
+            AppDefine.RegistryType = RegistryType.CurrentUser;
+            AppDefine.RegistryPath = regPath;
+            string errMsg;
+
+            // ---- Web services (issue 8): the Asp2 login as the program's setup stores it, then the server clock ----
+            Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newaspyn", "Y", true);
+            Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newaspid", Env("NORVABEX_ASP2_ID", "demo"), true);
+            Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newasppwd", Env("NORVABEX_ASP2_PWD", "demo"), true);
+            AppDefine.LoadAsp2(RegistryType.CurrentUser, regPath, AppDefine.DBConn);
+            bool login = AppDefine.Asp2HelerInitalize(out errMsg);
+            Console.WriteLine("Asp2 login: " + (login ? "ok, auth key " + AppDefine.Asp2Helper.AuthKey : "failed: " + errMsg));
+            string serverTime;
+            Console.WriteLine("Server clock: " + (AppDefine.Asp2Helper.GetDateTime(out serverTime, out errMsg) ? serverTime : "failed: " + errMsg));
+
+            // ---- Payments (issue 9): one card approval (MS track) through the VAN, the stand-in on NORVABEX_VAN_PORT ----
+            CreditHelper credit = new CreditHelper(VANType.NORVERIX);
+            credit.ServerIP = "127.0.0.1";
+            credit.ServerPort = int.Parse(Env("NORVABEX_VAN_PORT", "18101"));
+            CreditResult card = credit.CreditApproval(new Telegram_SI240 { TransType = "MS", TerminalNo = "DPT0TEST01", TelegramNo = 1,
+                TrackII = "9410123412341234=2512", TotalAmount = 15000, Tax = 1364, SupplyAmount = 13636 });
+            Telegram_SI240Res approval = card.Response as Telegram_SI240Res;
+            Console.WriteLine("Card approval: " + card.Type + (card.Type == CreditResultType.Success
+                ? ", status " + approval.Status + " " + approval.Message1 + ", approval no " + approval.ApprNo : ": " + card.ErrorMessage.TrimEnd('\0')));
+
+            // ---- Database, settings and utilities (issue 10): add this part's main path here ----
+
+            // ---- Printing (issues 7 and 11): add this part's main path here ----
+
+            // ---- Screens (issue 12): add this part's main path here ----
+
+            return login ? 0 : 1;
+        }
+    }
+}

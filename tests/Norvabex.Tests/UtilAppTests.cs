@@ -174,7 +174,8 @@ namespace Norvabex.Tests
             Dictionary<string, string> printers = Sale.PrintersSetting;
             try
             {
-                string ini = Path.Combine(dir, "norvabex.ini");
+                // GetSerialMSR opens ApplicationPath + "\\norvabex.ini", a file of that very name here.
+                string ini = dir + "\\norvabex.ini";
                 File.WriteAllText(ini, "[msr]\nuse_s1=TRUE\ns1=9600,n,8,1|com7\n[pager]\nsetting=4800,e,7,2\n[signpad]\nbaudrate=\nstop=2\n");
                 AppDefine.ApplicationPath = dir;
                 Assert.Equal(new List<string> { "COM3,38400,n,8,1|emsr", "COM5,9600,n,8,1|", "COM7,9600,n,8,1|s1" }, UtilApp.GetSerialMSR());
@@ -199,6 +200,7 @@ namespace Norvabex.Tests
                 AppDefine.PosConfig = config;
                 Sale.PrintersSetting = printers;
                 Directory.Delete(dir, true);
+                File.Delete(dir + "\\norvabex.ini");
             }
         }
 

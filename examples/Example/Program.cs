@@ -4,7 +4,9 @@
  * needs and runs it. The program keeps its settings in the registry under NORVABEX_REG_PATH.
  */
 using System;
+using System.IO;
 using Norvabex.Com;
+using Norvabex.Com.Data;
 
 namespace Example
 {
@@ -42,7 +44,26 @@ namespace Example
             Console.WriteLine("Card approval: " + card.Type + (card.Type == CreditResultType.Success
                 ? ", status " + approval.Status + " " + approval.Message1 + ", approval no " + approval.ApprNo : ": " + card.ErrorMessage.TrimEnd('\0')));
 
-            // ---- Database, settings and utilities (issue 10): add this part's main path here ----
+            // ---- Database, settings and utilities (issue 10): the startup configuration from the ini files beside the program,
+            //      the registry and the SQL Server stand-in on NORVABEX_SQL_PORT; then a few settings and the server clock ----
+            string appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            AppDefine.IniFilePath = Path.Combine(appPath, "norvabex.ini");
+            AppDefine.DBConn = new DbConnectInfo(DBMSType.MsSql, "", "127.0.0.1," + Env("NORVABEX_SQL_PORT", "14330"), "norvabex",
+                                                 Env("NORVABEX_SQL_USER", "sa"), Env("NORVABEX_SQL_PASSWORD", "norvabex"));
+            Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\cfg", "name", "pos1", true);
+            bool loaded = AppDefine.LoadPosEnvironment("Example", "1.0", appPath, AppDefine.IniFilePath, RegistryType.CurrentUser, regPath)
+                && AppDefine.LoadDatabaseConfig(RegistryType.CurrentUser, regPath) && AppDefine.LoadPosBaseConfig(RegistryType.CurrentUser, regPath)
+                && AppDefine.LoadPosEateryInfo(RegistryType.CurrentUser, regPath, AppDefine.DBConn)
+                && AppDefine.LoadCreditVendorInfo(appPath, "", RegistryType.CurrentUser, regPath, AppDefine.DBConn)
+                && AppDefine.LoadPosSaleConfig(AppDefine.IniFilePath, RegistryType.CurrentUser, regPath, AppDefine.DBConn)
+                && AppDefine.LoadPrinterConfig(AppDefine.IniFilePath, RegistryType.CurrentUser, regPath, AppDefine.DBConn);
+            Console.WriteLine("Settings: " + (loaded ? "loaded" : "a required row is missing") + "; " + AppDefine.PosConfig.PosName + " of "
+                + AppDefine.EateryInfo.EateryName + " " + AppDefine.EateryInfo.BranchName + ", VAT " + AppDefine.SaleEnvironment.VAT * 100
+                + "%, receipts " + (AppDefine.SaleEnvironment.IsPrintReceipt ? "printed" : "not printed"));
+            string dayFrom = "", dayTo = "";
+            UtilApp.GetCloseDateTime(ref dayFrom, ref dayTo);
+            Console.WriteLine("DB server clock: " + UtilApp.GetSystemDateTime() + ", business day " + dayFrom + " to " + dayTo
+                + ", next receipt no " + UtilApp.GetLastNo("receipt", dayFrom.Substring(0, 10), true, 1));
 
             // ---- Printing (issues 7 and 11): add this part's main path here ----
 

@@ -103,20 +103,23 @@ def open_db(spid, local, client):
 
 
 def translate(sql, spid):
-    """Rewrites the T-SQL constructs SQLite lacks into SQLite's own forms."""
+    """Rewrites the T-SQL constructs SQLite lacks into SQLite's own forms, outside the string literals."""
     m = re.match(r"(?is)(\s*select\s+)top\s+(\d+)\s+(.*?)[\s;]*$", sql)
     if m:
         sql = m.group(1) + m.group(3) + " limit " + m.group(2)
     if re.match(r"(?is)\s*select\s+'\w+'\s*=", sql):
         sql = re.sub(r"(?is)'(\w+)'\s*=\s*(.*?)(?=,\s*'\w+'\s*=|\s+from\s)", r'\2 as "\1"', sql)
-    sql = re.sub(r"(?i)\bconvert\s*\(\s*(n?(?:var)?char\s*(?:\(\s*\d+\s*\))?)\s*,",
-                 lambda m: "convert('%s'," % re.sub(r"\s", "", m.group(1)), sql)
-    sql = re.sub(r"('(?:[^']|'')*')\s*\+", r"\1 ||", sql)
-    sql = re.sub(r"\+\s*('(?:[^']|'')*')", r"|| \1", sql)
-    sql = re.sub(r"(?i)\bright\s*\(", "tsql_right(", sql)  # RIGHT is a join keyword in SQLite
-    sql = re.sub(r"(?i)@@spid\b", str(spid), sql)
-    sql = re.sub(r"(?i)\bcreate\s+table\s+#", "create temp table #", sql)
-    return re.sub(r"(?i)\b(table|into|from|join|update)\s+#(\w+)", r'\1 "#\2"', sql)
+    parts = re.split(r"('(?:[^']|'')*')", sql)  # code, literal, code, ...
+    for i in range(0, len(parts), 2):
+        code = re.sub(r"^(\s*)\+", r"\1||", parts[i]) if i > 0 else parts[i]  # 'a' + x
+        code = re.sub(r"\+(\s*)$", r"||\1", code) if i + 1 < len(parts) else code  # x + 'a'
+        code = re.sub(r"(?i)\bconvert\s*\(\s*(n?(?:var)?char\s*(?:\(\s*\d+\s*\))?)\s*,",
+                      lambda m: "convert('%s'," % re.sub(r"\s", "", m.group(1)), code)
+        code = re.sub(r"(?i)\bright\s*\(", "tsql_right(", code)  # RIGHT is a join keyword in SQLite
+        code = re.sub(r"(?i)@@spid\b", str(spid), code)
+        code = re.sub(r"(?i)\bcreate\s+table\s+#", "create temp table #", code)
+        parts[i] = re.sub(r"(?i)\b(table|into|from|join|update)\s+#(\w+)", r'\1 "#\2"', code)
+    return "".join(parts)
 
 
 def sql_error(e):

@@ -28,6 +28,8 @@ start() {
     launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe
     launch serialpeer stubs/native/bin/serialpeer "$NORVABEX_SERIAL_DIR/$NORVABEX_SERIAL_COM" "$NORVABEX_SERIAL_RECORD"
     wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
+    launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
+    wait_port "$NORVABEX_SQL_PORT"
 }
 
 stop() {

@@ -7,6 +7,8 @@ using System;
 using System.IO;
 using Norvabex.Com;
 using Norvabex.Com.Data;
+using System.Windows.Forms;
+using Norvabex.Com.UI;
 
 namespace Example
 {
@@ -67,7 +69,22 @@ namespace Example
 
             // ---- Printing (issues 7 and 11): add this part's main path here ----
 
-            // ---- Screens (issue 12): add this part's main path here ----
+            // ---- Screens (issue 12): the run's result in the POS message box; the example ends on its button. Nobody can
+            //      click on a virtual display: with NORVABEX_EXAMPLE_BOX_MS set, the box closes unanswered after that many ms ----
+            bool paid = card.Type == CreditResultType.Success;
+            int boxMs;
+            System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer();
+            if (int.TryParse(Env("NORVABEX_EXAMPLE_BOX_MS", ""), out boxMs) && boxMs > 0)
+            {
+                boxTimer.Interval = boxMs;
+                boxTimer.Tick += (s, e) => { boxTimer.Stop(); foreach (Form f in Application.OpenForms) if (f is KSMessageBox) { f.Close(); break; } };
+                boxTimer.Start();
+            }
+            DialogResult answer = KSMessageBox.Show("Asp2 login " + (login ? "ok" : "failed") + ", settings " + (loaded ? "loaded" : "missing")
+                + ", card " + (paid ? "approved no " + approval.ApprNo : card.Type.ToString()), "Example",
+                KSMessageBox.KSButtons.OK, login && loaded && paid ? KSMessageBox.KSIcon.Information : KSMessageBox.KSIcon.Warning);
+            boxTimer.Dispose();
+            Console.WriteLine("Message box: " + (answer == DialogResult.OK ? "OK clicked" : "closed unanswered after " + boxMs + " ms"));
 
             return login ? 0 : 1;
         }

@@ -206,17 +206,49 @@ namespace Norvabex.Tests
         }
 
         [Fact]
+        public void ButtonGridRaisesTheClickedEntryMarksItAndPagesBack()
+        {
+            Panel panel = new Panel { Size = new Size(400, 300) };
+            CreateButton buttons = new CreateButton(panel, UserButtonType.Menu) { IsClickedPoint = true };
+            List<UserButtonData> data = Enumerable.Range(1, 5).Select(i => new UserButtonData { Key = "K" + i, Title = "메뉴" + i }).ToList();
+            List<string> clicked = new List<string>();
+            buttons.ButtonClicked += (s, e) => clicked.Add(e.ButtonData.Key);
+            UiDriver.Host(panel);
+            buttons.SetUserButtonPosition(data, new Size(100, 60), 5, 5, 2, new Point(0, 0), 4);
+
+            Assert.True(buttons.ShowNextData());
+            Assert.Equal("2 / 2", buttons.PageText);
+            UserGroupBox[] page = panel.Controls.OfType<UserGroupBox>().ToArray();
+            Assert.Equal(new[] { "K5", "", "", "" }, page.Select(b => (string)b.Tag));
+            // A blank filler button answers nothing.
+            UiDriver.Click(page[1]);
+            UiDriver.Click(page[0]);
+            Assert.Equal(new[] { "K5" }, clicked);
+            Assert.Equal("K5", buttons.CurrIndexKey);
+
+            Assert.True(buttons.ShowPrevData());
+            Assert.False(buttons.ShowPrevData());
+            UiDriver.Click(panel.Controls.OfType<UserGroupBox>().Single(b => (string)b.Tag == "K2"));
+            Assert.Equal(new[] { "K5", "K2" }, clicked);
+        }
+
+        [Fact]
         public void ClockShowsTheDateAndBlinksTheTimeColon()
         {
             ClockDigital clock = new ClockDigital();
             UiDriver.Host(clock);
             Assert.StartsWith(DateTime.Now.ToString("yyyy.M.d"), clock.GroupBoxText);
-            UiDriver.Pump(1100);
-            string first = clock.GroupBoxText2;
-            UiDriver.Pump(1000);
-            string second = clock.GroupBoxText2;
-            Assert.Equal(new[] { ":", " " }, new[] { first, second }.Select(t => t.Substring(2, 1)).OrderBy(t => t == " "));
-            Assert.Equal(DateTime.Now.ToString("HH"), second.Substring(0, 2));
+            // Each second the time is rewritten with the colon shown or blanked in turn.
+            List<string> shown = new List<string> { clock.GroupBoxText2 };
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (shown.Count < 3 && DateTime.Now < end)
+            {
+                UiDriver.Pump(50);
+                if (clock.GroupBoxText2 != shown.Last()) shown.Add(clock.GroupBoxText2);
+            }
+            Assert.Equal(3, shown.Count);
+            Assert.Equal(new[] { " ", ":" }, new[] { shown[1][2], shown[2][2] }.Select(c => c.ToString()).OrderBy(c => c));
+            Assert.InRange((DateTime.Now - DateTime.Today.Add(TimeSpan.Parse(shown[2].Replace(' ', ':')))).TotalMinutes, 0, 1.1);
         }
 
         [Fact]

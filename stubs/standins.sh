@@ -23,6 +23,8 @@ start() {
     mkdir -p "$NORVABEX_RUN_DIR"
     launch webservice mono stubs/WebService/bin/Debug/net48/WebServiceStandIn.exe "$NORVABEX_WS_PORT"
     wait_port "$NORVABEX_WS_PORT"
+    launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
+    wait_port "$NORVABEX_SQL_PORT"
 }
 
 stop() {

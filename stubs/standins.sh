@@ -30,6 +30,11 @@ start() {
     launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe
     launch serialpeer stubs/native/bin/serialpeer "$NORVABEX_SERIAL_DIR/$NORVABEX_SERIAL_COM" "$NORVABEX_SERIAL_RECORD"
     wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
+    # printing: the PPS print server recorder, the spooler's queue folder, the receipt printer's serial peer
+    mkdir -p "$NORVABEX_SPOOL_DIR"
+    launch printserver mono stubs/PrintServer/bin/Debug/net48/PrintServer.exe "$NORVABEX_PPS_PORT" "$NORVABEX_PPS_RECORD"
+    launch printserial stubs/native/bin/serialpeer "$NORVABEX_RUN_DIR/$NORVABEX_PRINT_COM" "$NORVABEX_PRINT_SERIAL_RECORD"
+    wait_port "$NORVABEX_PPS_PORT"
 }
 
 stop() {

@@ -293,7 +293,7 @@ namespace Norvabex.Com.Print
         public void PrintBuffer(bool clearBuffer)
         {
             // One PrinterCommand serves all printers; its Driver is reset per printer before the
-            // cut and upside commands so each printer gets its own control codes.
+            // bell, upside and cut commands so each printer gets its own control codes.
             PrinterCommand c = new PrinterCommand();
             c.UseCompress = _usecompress;
 
@@ -302,6 +302,8 @@ namespace Norvabex.Com.Print
                 Printer prt = p.Value;
                 if (Open(prt))
                 {
+                    c.Driver = prt.Driver;
+
                     // The bell command is sent right after opening, before any content, and is
                     // ended again only when content was written.
                     if (prt.Bell)
@@ -327,8 +329,6 @@ namespace Norvabex.Com.Print
                         }
                     }
 
-                    c.Driver = prt.Driver;
-                    
                     // Rotated printers get upside mode first, then partitions from Endofprint down
                     // to 0, each buffer read from its last entry to its first. For example,
                     // entries A, B, C in the Header and D in Endofprint are written as D, C, B, A.

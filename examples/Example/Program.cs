@@ -36,7 +36,8 @@ namespace Example
 
             // ---- Database, settings and utilities (issue 10): add this part's main path here ----
 
-            // ---- Printing (issues 7 and 11): add this part's main path here ----
+            // ---- Printing (issues 7 and 11): a receipt from its template rows to the PPS print server stand-in (PrintReceipt.cs) ----
+            PrintReceipt.Run(regPath, Env("NORVABEX_PPS_PORT", "18301"), Env("NORVABEX_PPS_RECORD", "/tmp/norvabex-standins/pps.bin"));
 
             // ---- Screens (issue 12): add this part's main path here ----
 

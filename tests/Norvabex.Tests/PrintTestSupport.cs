@@ -94,6 +94,7 @@ namespace Norvabex.Tests
             WriteIni("receipt.ini", "[nts]\r\nuse_msg=false\r\n");
             Util.SetRegistry(RegistryType.CurrentUser, RegPath + @"\pis", "serverInfo", "127.0.0.1:" + StandIn.Env("NORVABEX_PPS_PORT", "18301"), true);
             AppDefine.LoadPrinterConfig(AppPath + "\\norvabex.ini", RegistryType.CurrentUser, RegPath, AppDefine.DBConn);
+            AppDefine.SaleEnvironment.IsPrintReceiptSign = false;   // other tests change the settings rows it comes from
             // Mono opens "COMn" in the current directory: the serial peer links its pty in the run folder, which is
             // the current directory while the serial tests run, and here it is linked in the tests' own folder.
             symlink(RunDir + "/" + Com, StandIn.AppPath + "/" + Com);

@@ -167,7 +167,7 @@ namespace Norvabex.Com.UI
         }
 
         /// <summary>
-        /// Composes a white bitmap of the given size and saves it to filePath as BMP. Each item is
+        /// Composes a white bitmap of the given size and saves it to filePath as a 1-bpp BMP. Each item is
         /// { Size area, Rectangle rect, TextProperty prop, string value, bool fit }. With prop
         /// null, value is an image file, drawn into rect scaled to fit it or, without fit, at its
         /// own size cut off at rect. Otherwise value is text: with fit, its font is scaled so the
@@ -218,7 +218,12 @@ namespace Norvabex.Com.UI
                         DrawText(g, new Rectangle(rect.Location, area.IsEmpty ? rect.Size : area), prop, Color.White, value);
                     }
                 }
-                bmp.Save(filePath, ImageFormat.Bmp);
+                // At 1 bpp, the form the receipt printer prints: PrinterCommand converts other formats
+                // through the image's resolution, which libgdiplus does not read back from a BMP.
+                using (Bitmap mono = BitmapTo1Bpp(bmp))
+                {
+                    mono.Save(filePath, ImageFormat.Bmp);
+                }
             }
         }
         #endregion

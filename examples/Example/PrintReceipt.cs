@@ -11,7 +11,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Norvabex.Com;
-using Norvabex.Com.Data;
 using Norvabex.Com.Print;
 
 namespace Example
@@ -37,21 +36,18 @@ namespace Example
         }
 
         /// <summary>
-        /// Sets up what the POS program would (database, application folder, terminal name, the print server in
-        /// \pis serverInfo), prints the receipt and shows what the print server stand-in recorded.
+        /// After the startup configuration (the database block): the print server list kept in the registry
+        /// (\pis serverInfo, read by LoadPrinterConfig) names the stand-in; then the receipt is printed and what
+        /// the print server stand-in recorded is shown.
         /// </summary>
         public static void Run(string regPath, string ppsPort, string record)
         {
-            string sqlServer = "127.0.0.1," + Env("NORVABEX_SQL_PORT", "14330"), user = Env("NORVABEX_SQL_USER", "sa"), password = Env("NORVABEX_SQL_PASSWORD", "norvabex");
-            AppDefine.DBConn = AppDefine.DBConn ?? new DbConnectInfo(DBMSType.MsSql, "", sqlServer, "norvabex", user, password);
-            AppDefine.ApplicationPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-            AppDefine.PosConfig.PosName = "POS01";
             Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\pis", "serverInfo", "127.0.0.1:" + ppsPort, true);
-            AppDefine.LoadPrinterConfig(AppDefine.ApplicationPath + "\\norvabex.ini", RegistryType.CurrentUser, regPath, AppDefine.DBConn);
-            InsertRows(sqlServer, user, password, "POS01");
+            AppDefine.LoadPrinterConfig(AppDefine.IniFilePath, RegistryType.CurrentUser, regPath, AppDefine.DBConn);
+            InsertRows(AppDefine.PosConfig.PosName);
 
             long recorded = File.Exists(record) ? new FileInfo(record).Length : 0;
-            Print("POS01");
+            Print(AppDefine.PosConfig.PosName);
             System.Threading.Thread.Sleep(300);
             byte[] frames = File.ReadAllBytes(record).Skip((int)recorded).ToArray();
             Console.WriteLine("Receipt: " + frames.Length + " bytes to the PPS print server 127.0.0.1:" + ppsPort + ", recorded in " + record + ":");
@@ -62,26 +58,27 @@ namespace Example
         }
 
         /// <summary>Receipt printer 1 of the terminal: the PPS print server 1 of \pis serverInfo, its printer K1.</summary>
-        static void InsertRows(string sqlServer, string user, string password, string posName)
+        static void InsertRows(string posName)
         {
-            using (SqlConnection con = new SqlConnection("Data Source=" + sqlServer + ";Initial Catalog=norvabex;User ID=" + user + ";Password=" + password))
+            using (SqlConnection con = new SqlConnection("Data Source=127.0.0.1," + Env("NORVABEX_SQL_PORT", "14330") + ";Initial Catalog=norvabex;User ID="
+                                                         + Env("NORVABEX_SQL_USER", "sa") + ";Password=" + Env("NORVABEX_SQL_PASSWORD", "norvabex")))
             {
                 con.Open();
-                Run(con, "delete from krpos_base_printer where bsprt_posname = @p0", posName);
-                Run(con, @"insert into krpos_base_printer(bsprt_posname, bsprt_code, bsprt_name, bsprt_port, bsprt_type, bsprt_width, bsprt_use_yn,
+                Sql(con, "delete from krpos_base_printer where bsprt_posname = @p0", posName);
+                Sql(con, @"insert into krpos_base_printer(bsprt_posname, bsprt_code, bsprt_name, bsprt_port, bsprt_type, bsprt_width, bsprt_use_yn,
                            bsprt_alt_code, bsprt_cut_line, bsprt_desc) values(@p0, 1, @p1, '1:K1', 'r', 42, 'N', 'N', 3, 'PPS')", posName, "카운터");
-                Run(con, "delete from krpos_cfg_print_form where cfprn_code = 'receipt'");
+                Sql(con, "delete from krpos_cfg_print_form where cfprn_code = 'receipt'");
                 for (int i = 0; i < Template.Length; i++)
                 {
                     object[] r = Template[i];
-                    Run(con, @"insert into krpos_cfg_print_form(cfprn_code, cfprn_norm, cfprn_row, cfprn_row_seq, cfprn_col, cfprn_group, cfprn_content,
+                    Sql(con, @"insert into krpos_cfg_print_form(cfprn_code, cfprn_norm, cfprn_row, cfprn_row_seq, cfprn_col, cfprn_group, cfprn_content,
                                cfprn_type, cfprn_attrib, cfprn_attrib2, cfprn_align, cfprn_length) values('receipt', @p0, @p1, @p2, @p3, '', @p4, 't', @p5, '', @p6, @p7)",
                         r[0], r[1], i, r[2], r[3], r[4], r[5], r[6]);
                 }
             }
         }
 
-        static void Run(SqlConnection con, string sql, params object[] values)
+        static void Sql(SqlConnection con, string sql, params object[] values)
         {
             using (SqlCommand cmd = new SqlCommand(sql, con))
             {

@@ -138,15 +138,10 @@ namespace Norvabex.Tests
         [DllImport("libc")]
         static extern int symlink(string target, string linkPath);
 
-        /// <summary>
-        /// The name an image is read and written under: libgdiplus takes the print part's "ApplicationPath\name.bmp"
-        /// as it stands while File calls map it under MONO_IOMAP, so that name is linked to the mapped file.
-        /// </summary>
+        /// <summary>The name the print part reads and writes an image under (ApplicationPath + "\\name.bmp").</summary>
         public static string Image(string name)
         {
-            string file = AppPath + "/" + name + ".bmp";
-            symlink(file, AppPath + "\\" + name + ".bmp");
-            return file;
+            return AppPath + "\\" + name + ".bmp";
         }
 
         /// <summary>A 1-bpp BMP (the kind libgdiplus can print here) with a black frame.</summary>

@@ -30,6 +30,11 @@ start() {
     wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
     launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
     wait_port "$NORVABEX_SQL_PORT"
+    # printing: the PPS print server recorder, the spooler's queue folder, the receipt printer's serial peer
+    mkdir -p "$NORVABEX_SPOOL_DIR"
+    launch printserver mono stubs/PrintServer/bin/Debug/net48/PrintServer.exe "$NORVABEX_PPS_PORT" "$NORVABEX_PPS_RECORD"
+    launch printserial stubs/native/bin/serialpeer "$NORVABEX_RUN_DIR/$NORVABEX_PRINT_COM" "$NORVABEX_PRINT_SERIAL_RECORD"
+    wait_port "$NORVABEX_PPS_PORT"
 }
 
 stop() {

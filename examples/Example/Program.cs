@@ -67,7 +67,8 @@ namespace Example
             Console.WriteLine("DB server clock: " + UtilApp.GetSystemDateTime() + ", business day " + dayFrom + " to " + dayTo
                 + ", next receipt no " + UtilApp.GetLastNo("receipt", dayFrom.Substring(0, 10), true, 1));
 
-            // ---- Printing (issues 7 and 11): add this part's main path here ----
+            // ---- Printing (issues 7 and 11): a receipt from its template rows to the PPS print server stand-in (PrintReceipt.cs) ----
+            PrintReceipt.Run(regPath, Env("NORVABEX_PPS_PORT", "18301"), Env("NORVABEX_PPS_RECORD", "/tmp/norvabex-standins/pps.bin"));
 
             // ---- Screens (issue 12): the run's result in the POS message box; the example ends on its button. Nobody can
             //      click on a virtual display: with NORVABEX_EXAMPLE_BOX_MS set, the box closes unanswered after that many ms ----

@@ -327,7 +327,7 @@ namespace Norvabex.Com.Print
 				// SEIKO result is never empty.
 				ret = (char)0x1C + "C" + (char)1;
 				ret = ret + (char)0x1C + (char)0x20 + (char)1;
-				ret = ret + 28;
+				ret = ret + (char)28;
 				if(ValidCharAttrib(attrib, CharAttribEnum._width)){
 					ret = ret + (char)0x1B + "W" + (char)1;
 				}
@@ -951,12 +951,12 @@ namespace Norvabex.Com.Print
 							img[(i+1) * stride - (j+1)] = 0;
 						}
 					}
-					// Then, in byte stride - w3 (12), the OR followed by XOR clears the low w5 + 1
-					// bits, here bits 0 to 4.
+					// Then, in byte stride - w3 (12), the OR followed by XOR clears the low w5
+					// bits, here bits 0 to 3.
 					int w5 = 8 - w4;
 					for(int i=0; i<imgRow; i++){
 						byte w7 = 1;
-						for(int j=0; j<=w5; j++){
+						for(int j=0; j<w5; j++){
 							img[(i+1) * stride - w3] = (byte)(img[(i+1) * stride - w3] | w7);
 							img[(i+1) * stride - w3] = (byte)(img[(i+1) * stride - w3] ^ w7);
 							w7 = (byte)(w7 << 1);

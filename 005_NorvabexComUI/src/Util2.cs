@@ -382,7 +382,7 @@ IntPtr hkl);
 				case ContentAlignment.TopRight:
 				case ContentAlignment.MiddleRight:
 				case ContentAlignment.BottomRight:
-					x = rect.Width + rect.Left - gap;
+					x = rect.Width - (int)size.Width + rect.Left - gap;
 					break;
 				case ContentAlignment.TopCenter:
 				case ContentAlignment.MiddleCenter:

@@ -143,6 +143,14 @@ namespace Norvabex.Tests
         }
 
         [Fact]
+        public void RightAlignedImagesEndInsideTheirBox()
+        {
+            UserGroupBox box = new UserGroupBox { Size = new Size(200, 50) };
+            UtilUserControl.SetImageAdd(box, new Bitmap(20, 20), ContentAlignment.MiddleRight);
+            Assert.Equal(new Point(183, 18), box.ImageLocation);
+        }
+
+        [Fact]
         public void KeyboardAndFocusHelpersWorkThroughTheUser32StandIn()
         {
             Assert.Equal("1!aA?/", Util2.GetCharsFromKeys(Keys.D1, false) + Util2.GetCharsFromKeys(Keys.D1, true) + Util2.GetCharsFromKeys(Keys.A, false)

@@ -5,11 +5,17 @@
  *   AllDelete, Update, Modify, Write, Upload, Insert, Confirm, Check, To) and without a trailing qualifier
  *   (List, Info, Detail, Data, Config, TreeView, Count, Content, History, File, Modify), through Alias where
  *   two families name one thing. Set/Upload/Write-style codes store the request object {S1..Sn} as a row
- *   and answer the row count; Get-style codes answer the rows (JSON array), *Count codes their number;
- *   Delete-style codes remove the rows whose S1 matches the request's S1 and answer how many went.
+ *   and answer the row count; Get-style codes answer the rows (JSON array), *Count codes their number.
+ * - A row holds a value when one of its fields is that value or a list it carries (JSON array text such as
+ *   list_array) holds it. A read answers the rows holding each code or name of its request that some stored
+ *   row holds; S1 (the login), dates and numbers of up to three digits (page sizes and numbers) don't count.
+ *   A delete takes the rows holding every value it sends and, of the codes it sends as a list (code_list,
+ *   json_array), one; it answers how many rows went or lost items. Where such a value or code is one of the
+ *   row's own fields the read gives or the delete takes the whole row; where it lies in a list the row carries
+ *   (several menus set in one call), only those items, the delete taking the row when none are left.
  * - New*Code / Get*Id answer the next number; Confirm/Check answer "Y" when some stored row holds every
- *   non-empty value of the request, else "N"; GetUserInfo and BizNoConfirmId answer the rows holding the
- *   id and password / the business number.
+ *   non-empty value of the request, else "N"; GetUserInfo, AdminGetUserInfo and BizNoConfirmId answer the
+ *   rows holding the ids (id and password, admin and host id) / the business number.
  * - The generic tables (GetDataTable/SetDataTable...) keep rows under the table name S1 as sent: the
  *   stand-in can't read the AES fields and doesn't try. SetDataTableArray's S2 is encrypted too, so its
  *   request object is kept as the row.
@@ -28,6 +34,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Asp2;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Norvabex.Com;
 
@@ -43,11 +50,13 @@ namespace WebServiceStandIn
 
         static readonly Regex Verb = new Regex("^(Admin)?((AllDelete|Delete|Get|Set|Update|Modify|Write|Upload|Insert|Confirm|Check|To)(?=[A-Z]))+");
         static readonly Regex Qualifier = new Regex("(List\\d*|Info|Detail|Data|Config|TreeView|Count|Content|History\\d*|File|Modify)+$");
+        static readonly Regex Paging = new Regex("^\\d{1,3}$");
         static readonly Regex NewNumber = new Regex("^Get(New\\w+Code|\\w+NewCode|\\w+Id)$");
         static readonly Dictionary<string, string> Alias = new Dictionary<string, string>
         {
             { "NoticeContentComment", "Comment" }, { "MultiSeller", "Branch" }, { "FranBranch", "Branch" },
             { "Agency", "Branch" }, { "AgencyEmail", "Branch" }, { "Biz", "Branch" }, { "Fran", "PosFran" }, { "FranHead", "PosFran" }, { "FranManage", "PosFran" },
+            { "HeadBranch", "Branch" }, { "InvOrder", "Ord" }, { "CustSelect", "Cust" }, { "PluCode", "Plu" }, { "HeadPlu", "Plu" },
         };
         static readonly Dictionary<string, string> StatKeys = new Dictionary<string, string>
         {
@@ -96,6 +105,7 @@ namespace WebServiceStandIn
                 case WsCode.DirectoryConnetTest:
                     return Directory.Exists(s1) ? "Y" : "N";
                 case WsCode.GetUserInfo:
+                case WsCode.AdminGetUserInfo:
                     return Find((string)req["S1"], (string)req["S2"]);
             }
 
@@ -119,10 +129,11 @@ namespace WebServiceStandIn
             switch (verb.Success ? verb.Groups[3].Captures[0].Value : name.EndsWith("Confirm") || name == "TransTest" ? "Confirm" : "")
             {
                 case "Get":
-                    return name.EndsWith("Count") ? (JToken)Get(entity).Count : new JArray(Get(entity));
+                    List<JObject> rows = Named(Get(entity), req);
+                    return name.EndsWith("Count") ? (JToken)rows.Count : new JArray(rows);
                 case "Delete":
                 case "AllDelete":
-                    return Get(entity).RemoveAll(r => (string)r["S1"] == s1);
+                    return Delete(Get(entity), req);
                 case "Confirm":
                 case "Check":
                     return Confirm(req);
@@ -157,6 +168,91 @@ namespace WebServiceStandIn
         static IEnumerable<string> Values(JObject row)
         {
             return row.Properties().Where(p => p.Value is JValue).Select(p => (string)p.Value);
+        }
+
+        /// <summary>A list that a field carries: a JSON array, or text holding one; else null.</summary>
+        static JArray List(JToken value)
+        {
+            string text = value.Type == JTokenType.String ? ((string)value).Trim() : "";
+            try
+            {
+                return value as JArray ?? (text.StartsWith("[") ? JArray.Parse(text) : null);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Whether the token is a named value or holds one in its fields or in a list it carries.</summary>
+        static bool Holds(JToken token, Func<string, bool> named)
+        {
+            JArray list = List(token);
+            if (list != null) return list.Any(t => Holds(t, named));
+            JObject row = token as JObject;
+            return row != null ? row.Properties().Any(p => Holds(p.Value, named)) : token is JValue && named((string)token);
+        }
+
+        /// <summary>
+        /// What of a row the named values pick (keep) or leave (!keep): a row with a named field of its own is picked
+        /// whole; else each list it carries that holds named items is cut to them, or to the others. Null when
+        /// nothing is picked or, leaving, when those lists are left empty.
+        /// </summary>
+        static JObject Pick(JObject row, Func<string, bool> named, bool keep)
+        {
+            if (row.Properties().Any(p => p.Value is JValue && List(p.Value) == null && named((string)p.Value)))
+            {
+                return keep ? row : null;
+            }
+            JObject cut = (JObject)row.DeepClone();
+            bool hit = false, left = false;
+            foreach (JProperty p in cut.Properties().ToList())
+            {
+                JArray list = List(p.Value);
+                if (list == null || !Holds(list, named)) continue;
+                JArray items = new JArray(list.Where(t => Holds(t, named) == keep));
+                p.Value = p.Value.Type == JTokenType.String ? (JToken)items.ToString(Formatting.None) : items;
+                hit = true;
+                left |= items.Count > 0;
+            }
+            return hit ? (left ? cut : null) : keep ? null : row;
+        }
+
+        /// <summary>The rows, or their items, holding each code or name of a read (see the top of the file).</summary>
+        static List<JObject> Named(List<JObject> rows, JObject req)
+        {
+            DateTime date;
+            foreach (string value in req.Properties().Where(p => p.Name != "S1" && p.Value is JValue).Select(p => (string)p.Value))
+            {
+                if (string.IsNullOrEmpty(value) || Paging.IsMatch(value) || DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                    || !rows.Any(r => Holds(r, value.Equals)))
+                {
+                    continue;
+                }
+                rows = rows.Select(r => Pick(r, value.Equals, true)).Where(r => r != null).ToList();
+            }
+            return rows;
+        }
+
+        /// <summary>Removes the rows, or their items, that a delete names (see the top of the file).</summary>
+        static int Delete(List<JObject> rows, JObject req)
+        {
+            List<JArray> lists = req.Properties().Select(p => List(p.Value)).Where(l => l != null).ToList();
+            string[] values = req.Properties().Where(p => p.Value is JValue && List(p.Value) == null).Select(p => (string)p.Value)
+                                 .Where(v => !string.IsNullOrEmpty(v)).ToArray();
+            HashSet<string> codes = new HashSet<string>(lists.SelectMany(l => l.Descendants().OfType<JValue>()).Select(v => (string)v).Where(v => v != null));
+            int gone = 0;
+            for (int i = rows.Count - 1; i >= 0; i--)
+            {
+                if (!values.All(v => Holds(rows[i], v.Equals)) || lists.Count > 0 && !Holds(rows[i], codes.Contains))
+                {
+                    continue;
+                }
+                JObject left = lists.Count > 0 ? Pick(rows[i], codes.Contains, false) : null;
+                if (left == null) rows.RemoveAt(i); else rows[i] = left;
+                gone++;
+            }
+            return gone;
         }
 
         static List<JObject> Get(string entity)

@@ -91,6 +91,19 @@ namespace Norvabex.Tests
         }
 
         [Fact]
+        public void ResizeTakesAHiddenKeyColumn()
+        {
+            C1FlexGrid grid = Grid("KEY", "SEQ", "CODE", "NAME");
+            grid.Size = new Size(550, 150);
+            grid.ColumnInfo = "KEY\t0\t\nSEQ\t4\t\nCODE\t90\t\nNAME\t90\t\n";
+            Assert.Equal(new[] { 0, 4 }, Enumerable.Range(0, 2).Select(c => grid.Cols[c].Width));
+
+            // 0, 150, 250 and 100 px, then the 49 px left less 1 shared out: 12 each, the key column too
+            UtilUserControl.ResizeFlexGrid(grid, new[] { 0, 30, 50, 20 });
+            Assert.Equal(new[] { 12, 162, 262, 112 }, Enumerable.Range(0, 4).Select(c => grid.Cols[c].Width));
+        }
+
+        [Fact]
         public void ImageFiltersWorkOnTheColourBytesAndLeaveAlpha()
         {
             KSImage image = new KSImage(new Size(2, 1));

@@ -213,7 +213,7 @@ namespace Norvabex.Tests
             Assert.True(Asp2.SetStuff(head, head, group, stuff, out json, out errMsg), errMsg);
             Assert.True(Asp2.GetStuff(head, head, group, out json, out errMsg), errMsg);
             Assert.Contains(stuff, json);
-            Assert.True(Asp2.DeleteStuffGroup(head, head, "[]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.DeleteStuffGroup(head, head, "[\"" + group + "\"]", out json, out errMsg), errMsg);
             Assert.Equal("1", json);
             Assert.True(Asp2.GetStuffGroup(head, head, out json, out errMsg), errMsg);
             Assert.DoesNotContain(group, json);
@@ -222,6 +222,60 @@ namespace Norvabex.Tests
             Assert.True(Asp2.SetOrdConfig(head, head, order, out json, out errMsg), errMsg);
             Assert.True(Asp2.GetOrdList(head, head, "u", "1", "", "", "", "", out json, out errMsg), errMsg);
             Assert.Contains(order, json);
+        }
+
+        [Fact]
+        public void OrdersAreSetThenListedAndRead()
+        {
+            string head = U(), order = U(), other = U();
+            foreach (string no in new[] { order, other })
+            {
+                Assert.True(Asp2.SetInvOrderList("log", head, "brc", "2024-06-01", "mate", "addr", "5000", "", "N", no, "[{\"stuff\":\"rice\"}]", out json, out errMsg), errMsg);
+            }
+            Assert.True(Asp2.GetOrdList("log", head, "u", "1", "2024-06-01", "2024-06-30", "", "", out json, out errMsg), errMsg);
+            Assert.Equal(new[] { order, other }, JArray.Parse(json).Select(r => (string)r["S10"]));
+            Assert.True(Asp2.GetOrdDetail("log", head, other, out json, out errMsg), errMsg);
+            Assert.Equal("5000", (string)JArray.Parse(json).Single(r => (string)r["S10"] == other)["S7"]);
+            Assert.Single(JArray.Parse(json));
+        }
+
+        [Fact]
+        public void DeletesTakeTheRowsTheirCodesName()
+        {
+            string head = U();
+            Assert.True(Asp2.SetHeadMenu("log", head, "G1", "[{\"bsmnu_code\":\"M1\"},{\"bsmnu_code\":\"M2\"}]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.SetHeadMenu("log", head, "G1", "[{\"bsmnu_code\":\"M3\"}]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.DeleteHeadMenu("log", head, "[\"M3\"]", out json, out errMsg), errMsg);
+            Assert.Equal("1", json);
+            Assert.True(Asp2.DeleteHeadMenu("log", head, "[\"M1\"]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.GetHeadMenu("log", head, "brc", "G1", out json, out errMsg), errMsg);
+            Assert.Equal("[{\"bsmnu_code\":\"M2\"}]", (string)JArray.Parse(json).Single()["S4"]);
+            Assert.True(Asp2.DeleteHeadMenu("log", head, "[]", out json, out errMsg), errMsg);
+            Assert.Equal("0", json);
+        }
+
+        [Fact]
+        public void ReadsAnswerTheRowsTheirCodesName()
+        {
+            string head = U(), cust = U(), other = U();
+            foreach (string id in new[] { cust, other })
+            {
+                Assert.True(Asp2.SetCustInfo("log", head, "brc", id, "name", "", "", "", "", "", "", "", "", "", "", "", "", "", "N", out json, out errMsg), errMsg);
+            }
+            Assert.True(Asp2.GetCustDetail("log", head, "brc", cust, out json, out errMsg), errMsg);
+            Assert.Equal(cust, (string)JArray.Parse(json).Single()["S4"]);
+            Assert.True(Asp2.GetCustSelectList("log", head, "", "", other, "brc", "N", "1", "10", out json, out errMsg), errMsg);
+            Assert.Equal(other, (string)JArray.Parse(json).Single()["S4"]);
+
+            Assert.True(Asp2.SetBranchInfo("log", head, "[{\"bsbrc_id\":\"" + cust + "\"},{\"bsbrc_id\":\"" + other + "\"}]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.GetBranchList3("log", head, "u", "1", other, out json, out errMsg), errMsg);
+            Assert.Equal("[{\"bsbrc_id\":\"" + other + "\"}]", (string)JArray.Parse(json).Single()["S3"]);
+            Assert.True(Asp2.GetHeadBranchInfo("log", head, out json, out errMsg), errMsg);
+            Assert.Contains(cust, json);
+
+            Assert.True(Asp2.UploadPlu("log", head, cust, "[{\"bsplu_code\":\"" + other + "\"}]", "[]", "[]", out json, out errMsg), errMsg);
+            Assert.True(Asp2.GetPluCode("log", head, cust, out json, out errMsg), errMsg);
+            Assert.Contains(other, json);
         }
 
         [Fact]
@@ -342,6 +396,8 @@ namespace Norvabex.Tests
             Assert.Equal("Y", json);
             Assert.True(Asp2.AdminCheckAspId(U(), out json, out errMsg), errMsg);
             Assert.Equal("N", json);
+            Assert.True(Asp2.AdminGetUserInfo("admin", user, out json, out errMsg), errMsg);
+            Assert.Equal(biz, (string)JArray.Parse(json).Single()["S6"]);
             Assert.True(Asp2.AdminGetFranBranchList("head", "", "", "", out json, out errMsg), errMsg);
             Assert.Contains(user, json);
             Assert.True(Asp2.GetAgencyEmail("admin", out json, out errMsg), errMsg);

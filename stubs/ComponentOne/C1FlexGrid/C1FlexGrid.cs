@@ -413,10 +413,18 @@ namespace C1.Win.C1FlexGrid
             set { ViewColumn.Name = value; }
         }
 
+        /// <summary>
+        /// The grid takes widths from 0, 0 hiding the column; the view's columns are at least 2 px wide.
+        /// </summary>
         public int Width
         {
-            get { return ViewColumn.Width; }
-            set { ViewColumn.Width = value; }
+            get { return ViewColumn.Visible ? ViewColumn.Width : 0; }
+            set
+            {
+                ViewColumn.MinimumWidth = 2;
+                ViewColumn.Width = Math.Max(value, 2);
+                ViewColumn.Visible = value > 0;
+            }
         }
     }
 

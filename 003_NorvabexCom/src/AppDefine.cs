@@ -1023,7 +1023,7 @@ namespace Norvabex.Com
                     }
                     // Util.Piece picks the first '|' piece, so "Y|..." turns the service on.
                     CreditVANInfo.LMS_Ogood = Util.Piece(stat, '|', 0) == "Y";
-                    CreditVANInfo.IPPort2 = Convert.ToInt64(code2);
+                    CreditVANInfo.IPPort2 = Util.ToInt64(code2);
                 }
 
                 // 파트너스
@@ -1962,7 +1962,7 @@ namespace Norvabex.Com
                     arr = prmConfig2.Split( '|' );
                     for ( temp = 0; temp < 5; temp++ )
                     {
-                        if ( arr[temp] == "" ) break;
+                        if ( temp >= arr.Length || arr[temp] == "" ) break;
                         tmp = arr[temp].Split( ',' );
                         saleEnv.CloseTime[temp, 0] = tmp[0];
                         saleEnv.CloseTime[temp, 1] = tmp[1];
@@ -1976,7 +1976,7 @@ namespace Norvabex.Com
                     arr = prmConfig2.Split( '|' );
                     for ( temp = 0; temp < 5; temp++ )
                     {
-                        if ( arr[temp] == "" ) break;
+                        if ( temp >= arr.Length || arr[temp] == "" ) break;
                         tmp = arr[temp].Split( ',' );
                         saleEnv.SaleTime[temp, 0] = tmp[0];
                         saleEnv.SaleTime[temp, 1] = tmp[1];
@@ -2091,7 +2091,7 @@ namespace Norvabex.Com
                         arr = prmConfig2.Split( '|' );
                         for ( temp = 0; temp < 2; temp++ )
                         {
-                            if ( arr[temp] == "" ) break;
+                            if ( temp >= arr.Length || arr[temp] == "" ) break;
                             tmp = arr[temp].Split( ',' );
                             statEnv.StatTime[temp, 0] = tmp[0];
                             statEnv.StatTime[temp, 1] = tmp[1];
@@ -2341,7 +2341,7 @@ namespace Norvabex.Com
             int b = iniStr.IndexOf( "[", a );
             if ( b == -1 )
             {
-                b = iniStr.Length - 1;
+                b = iniStr.Length;
             }
             // Turning CRLF into LF lets a single split on the newline character handle both line
             // endings.

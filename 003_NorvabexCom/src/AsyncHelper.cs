@@ -81,7 +81,10 @@ namespace Norvabex.Com
             // Async
             threadWorker.IsBackground = true;
             // Thread 관리를 위한 목록에 추가
-            _thrLst.Add(threadWorker); 
+            lock (((System.Collections.ICollection)_thrLst).SyncRoot)
+            {
+                _thrLst.Add(threadWorker);
+            }
             // Task thread Start
             try
             {
@@ -117,7 +120,10 @@ namespace Norvabex.Com
                 // Reached only when the job returns normally. A thread that ends through an
                 // exception or an abort stays listed but is no longer alive, so ThreadCheck
                 // ignores it.
-                _thrLst.Remove((Thread)o[0]);
+                lock (((System.Collections.ICollection)_thrLst).SyncRoot)
+                {
+                    _thrLst.Remove((Thread)o[0]);
+                }
             }
         }
 

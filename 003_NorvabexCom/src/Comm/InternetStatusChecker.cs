@@ -78,6 +78,7 @@ namespace Norvabex.Com.Comm
         /// from running Check at the same time.
         /// </summary>
         private bool _isRunning;
+        private readonly object _runLock = new object();
 
         private Dictionary<object, string> _evtDic;
 
@@ -150,12 +151,21 @@ namespace Norvabex.Com.Comm
         {
             // Elapsed runs on a thread-pool thread, so handlers are called off the UI thread and
             // must marshal to any form themselves.
-            if (_isRunning) return;
+            lock (_runLock)
+            {
+                if (_isRunning) return;
 
-            _isRunning = true;
-            InternetStatus status = Check(out _errMsg);
-            if (OnInternetStatus != null) OnInternetStatus(new InternetStatusEventArgs(status, DateTime.Now, _errMsg));
-            _isRunning = false;
+                _isRunning = true;
+            }
+            try
+            {
+                InternetStatus status = Check(out _errMsg);
+                if (OnInternetStatus != null) OnInternetStatus(new InternetStatusEventArgs(status, DateTime.Now, _errMsg));
+            }
+            finally
+            {
+                lock (_runLock) _isRunning = false;
+            }
         }
 
         public InternetStatus Check(out string errMsg)

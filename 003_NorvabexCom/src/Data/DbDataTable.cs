@@ -28,15 +28,14 @@ namespace Norvabex.Com.Data
             {
                 object value = this.Rows[rowIndex][columnName];
                 // A null or DBNull cell in an Int16, Int32, Int64, decimal, Single or double
-                // column reads as a boxed int 0, so unboxing that result as decimal or double
-                // throws InvalidCastException. Every other column type, such as DateTime, bool or
-                // byte, reads as an empty string.
+                // column reads as a boxed 0 of the column's own type. Every other column type,
+                // such as DateTime, bool or byte, reads as an empty string.
                 if (value == null || value == DBNull.Value)
                 {
                     System.Type type = this.Columns[columnName].DataType;
                     if (type == typeof(Int16) || type == typeof(Int32) || type == typeof(Int64) || type == typeof(decimal) || type == typeof(Single) || type == typeof(double))
                     {
-                        return 0;
+                        return Convert.ChangeType(0, type);
                     }
                     else
                     {

@@ -76,7 +76,7 @@ namespace Norvabex.Com.Data
 
             _bTrans = false;            
             _conStr = "";
-            _dbParams.Clear();
+            if (_dbParams != null) _dbParams.Clear();
             Initialize();
         }
 
@@ -196,9 +196,9 @@ namespace Norvabex.Com.Data
 
             // Returns 1 when the scalar produced a value (read it from ResultObj), 0 when it
             // returned null, and -1 on error.
-            if (_rtnObj == null) return 0;
-
             if (!_bTrans) _dbBase.Disconnect();
+
+            if (_rtnObj == null) return 0;
 
             return 1;
         }

@@ -405,26 +405,34 @@ namespace Norvabex.Com.IO
                         Array.Clear(buffer, 0, buffer.Length);
 
                         //나머지 전문 수신
-                        do
+                        try
                         {
-                            System.Threading.Thread.Sleep(READ_WAIT_TIME);
-
-                            rcnt = _serialPort.BytesToRead;
-
-                            if (rcnt < 1)
+                            do
                             {
-                                // The return value is the total length gathered across all chunks.
-                                rret = rdata.Length;
-                                break;
-                            }
-                            else
-                            {
-                                buffer = new byte[rcnt];
-                                _serialPort.Read(buffer, 0, rcnt);
+                                System.Threading.Thread.Sleep(READ_WAIT_TIME);
 
-                                rdata = Util.Combine(rdata, buffer);
-                            }
-                        } while (true);
+                                rcnt = _serialPort.BytesToRead;
+
+                                if (rcnt < 1)
+                                {
+                                    // The return value is the total length gathered across all chunks.
+                                    rret = rdata.Length;
+                                    break;
+                                }
+                                else
+                                {
+                                    buffer = new byte[rcnt];
+                                    _serialPort.Read(buffer, 0, rcnt);
+
+                                    rdata = Util.Combine(rdata, buffer);
+                                }
+                            } while (true);
+                        }
+                        catch (Exception ex)
+                        {
+                            errMsg = ex.Message;
+                            rret = -1;
+                        }
                     }
                 }
 

@@ -427,7 +427,7 @@ namespace Norvabex.Com.Net
                 Array.Copy(sdata, 0, _sbuffer, 0, sdata.Length);
 
                 AsyncCallback cb = new AsyncCallback(SendCallback);
-                _socket.BeginSend(sdata, 0, sdata.Length, SocketFlags.None, cb, this);
+                _socket.BeginSend(_sbuffer, 0, _sbuffer.Length, SocketFlags.None, cb, this);
 
                 return true;
             }
@@ -514,9 +514,10 @@ namespace Norvabex.Com.Net
             {
                 if (cnt > 0)
                 {
-                    if (client.OnSocketEventHander != null)
+                    KsSockEventHandler handler = client.OnSocketEventHander;
+                    if (handler != null)
                     {
-                        client.OnSocketEventHander(client, new KsSockEventArgs(KsSockEventType.Receive, client.ID, buffer, new KsSockError()));
+                        handler(client, new KsSockEventArgs(KsSockEventType.Receive, client.ID, buffer, new KsSockError()));
                     }
                 }
             }

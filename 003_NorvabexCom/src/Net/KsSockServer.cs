@@ -103,7 +103,7 @@ namespace Norvabex.Com.Net
             {
                 IPAddress[] ips = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
 
-                Int32 idx = 0;
+                Int32 idx = -1;
                 this._ipset = "";
                 IPEndPoint ep;
 
@@ -122,8 +122,8 @@ namespace Norvabex.Com.Net
                 }
                 else
                 {
-                    // If no IPv4 address equals _customip, idx stays 0 and the first host address
-                    // is used.
+                    // If no IPv4 address equals _customip, idx stays -1 and _customip itself is
+                    // parsed as the address.
                     for (int i = 0; i < ips.Length; i++)
                     {
                         if (ips[i].AddressFamily == AddressFamily.InterNetwork &&
@@ -134,7 +134,7 @@ namespace Norvabex.Com.Net
                         }
                     }
 
-                    IPAddress ip = ips[idx];
+                    IPAddress ip = idx >= 0 ? ips[idx] : IPAddress.Parse(_customip);
                     ep = new IPEndPoint(ip, port);
                 }
 
@@ -221,7 +221,13 @@ namespace Norvabex.Com.Net
         {
             err = new KsSockError();
             // An unknown id fails with Code_Etc and no message.
-            if (!_clients.ContainsKey(id))
+            KsSockClient client;
+            Boolean found;
+            lock (_clientsSyncObj)
+            {
+                found = _clients.TryGetValue(id, out client);
+            }
+            if (!found)
             {
                 err.ErrorType = KsSockErrorType.KsSock;
                 err.Code = KsSockErrorDefine.Code_Etc;
@@ -231,7 +237,7 @@ namespace Norvabex.Com.Net
             Boolean bRes = false;
             try
             {
-                bRes = _clients[id].SendAsync(sdata, out err);
+                bRes = client.SendAsync(sdata, out err);
             }
             catch (Exception e)
             {

@@ -88,9 +88,12 @@ namespace Norvabex.Com.Net
                     #endregion
 
                     #region WSDL 을 통하여 WS 바인딩
-                    XmlTextReader reader = new XmlTextReader(_url + "?wsdl");
-                    reader.XmlResolver = null;
-                    ServiceDescription sd = ServiceDescription.Read(reader);
+                    ServiceDescription sd;
+                    using (XmlTextReader reader = new XmlTextReader(_url + "?wsdl"))
+                    {
+                        reader.XmlResolver = null;
+                        sd = ServiceDescription.Read(reader);
+                    }
 
                     ServiceDescriptionImporter sdi = new ServiceDescriptionImporter();
                     sdi.ProtocolName = "Soap";

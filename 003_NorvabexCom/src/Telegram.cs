@@ -132,7 +132,7 @@ namespace Norvabex.Com
                     switch (item.Type)
                     {
                         case TelegramFieldType.Protocol:
-                            useLen = KsEnc.GetByteCount(Convert.ToString(item.Default));
+                            useLen = (item.Default is byte) ? 1 : KsEnc.GetByteCount(Convert.ToString(item.Default));
                             break;
                         case TelegramFieldType.Length_All:
                         case TelegramFieldType.Length:
@@ -210,8 +210,8 @@ namespace Norvabex.Com
                 if (field.Type == TelegramFieldType.Number)
                 {
                     // Right-aligned with leading zeros, so 345 in a 12-byte field becomes
-                    // "000000000345". The value must parse as an Int32, or Convert throws.
-                    strVal = string.Format("{0, 0:D" + Convert.ToString(nByteLen) + "}", Convert.ToInt32(strVal));  //Integer가 편하겠지...
+                    // "000000000345". The value must parse as an Int64, or Convert throws.
+                    strVal = string.Format("{0, 0:D" + Convert.ToString(nByteLen) + "}", Convert.ToInt64(strVal));  //Integer가 편하겠지...
                 }
                 else if (field.Type == TelegramFieldType.Number2)
                 {
@@ -356,7 +356,7 @@ namespace Norvabex.Com
                         case TelegramFieldType.Protocol:
                             // The Default is appended as text, which for the char constants above
                             // means one byte each.
-                            tmpLenPoint += Convert.ToString(item.Default);
+                            tmpLenPoint += (item.Default is byte) ? " " : Convert.ToString(item.Default);
                             break;
                         default:
                             break;
@@ -474,7 +474,7 @@ namespace Norvabex.Com
 
                                     if (item.Type == TelegramFieldType.Number)
                                     {
-                                        dic[tmpName].SetValue(obj, Convert.ToInt32(tmpVal), null);
+                                        dic[tmpName].SetValue(obj, Convert.ChangeType(tmpVal, dic[tmpName].PropertyType), null);
                                     }
                                     else
                                     {
@@ -842,10 +842,10 @@ namespace Norvabex.Com
 
             index = 8;
             fields.Add(new TelegramField(index++, "JobType", TelegramFieldType.Charactor, new TelegramFieldLength(2, false), "A1"));
-            // The Default is a char, so GetData appends its string form through KsEnc and its
-            // byte-overwrite pass never touches this position.
+            // A char Default is appended as its string form through KsEnc, while a byte Default
+            // holds one placeholder byte that the byte-overwrite pass replaces.
             fields.Add(new TelegramField(index++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)0x01));
-            fields.Add(new TelegramField(index++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)0x8C));
+            fields.Add(new TelegramField(index++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (byte)0x8C));
             fields.Add(new TelegramField(index++, "", TelegramFieldType.Charactor, new TelegramFieldLength(50, false), ""));
             fields.Add(new TelegramField(index++, "TransactionID", TelegramFieldType.Charactor, new TelegramFieldLength(20, false), ""));
             fields.Add(new TelegramField(index++, "MemberID", TelegramFieldType.Charactor, new TelegramFieldLength(8, false), ""));

@@ -436,6 +436,7 @@ namespace Norvabex.Com
                     case TelegramFieldType.Number:
                     case TelegramFieldType.Number2:
                     case TelegramFieldType.Byte:
+                    case TelegramFieldType.Byte64:
                     case TelegramFieldType.Int:
                         break;
                     default:

@@ -94,7 +94,12 @@ namespace Norvabex.Com
 					string key = field.Name.ToLower();
 					if (dic.ContainsKey(key))
 					{
-						dic[key].SetValue(obj, field.Default == null ? "" : Convert.ToString(field.Default), null);
+						object def = field.Default == null ? "" : Convert.ToString(field.Default);
+						if (dic[key].PropertyType != typeof(string))
+						{
+							def = Convert.ChangeType(field.Default ?? 0, dic[key].PropertyType);
+						}
+						dic[key].SetValue(obj, def, null);
 					}
 				}
 			}

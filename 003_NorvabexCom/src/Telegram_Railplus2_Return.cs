@@ -200,12 +200,14 @@ namespace Norvabex.Com
                     {
                         // Charge grows Filler from 57 to 107, adding exactly the 50 characters of
                         // the three ORG_ fields.
+                        ChangeLength("BranchName", 40);
                         ChangeLength("Filler", 107);
                     }
                 }
                 else
                 {
                     ChangeEnable(temp, true);
+                    ChangeLength("BranchName", 40);
                     ChangeLength("Filler", 57);
                 }
                 // The value is stored after the layout change, so the getter returns what was

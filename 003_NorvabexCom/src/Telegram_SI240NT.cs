@@ -487,6 +487,7 @@ namespace Norvabex.Com
         private void SetFieldEnable()
         {
             string[] fkeys = {"TransFormDataLen","TransFormData"};
+            this.ChangeLength("TransFormData", new TelegramFieldLength(646, true));
             // The branches are tried in order and the first match wins, so IsCat overrides every
             // transaction type.
             if (_isCat)
@@ -504,8 +505,8 @@ namespace Norvabex.Com
 
                 this.ChangeEnable(fkey1, false);
                 this.ChangeEnable(fkey2, true);
-                // This is the only branch that calls ChangeLength; the others only change
-                // enablement and leave the field's width as it is.
+                // This is the only branch that sets a fixed width; the others keep the declared
+                // width of 646, variable, set at the top of this method.
                 this.ChangeLength("TransFormData", new TelegramFieldLength(150, false));
             }
             else

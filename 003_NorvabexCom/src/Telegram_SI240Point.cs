@@ -118,7 +118,7 @@ namespace Norvabex.Com
             // TransForm and SignType are Protocol entries, and this class has no property with
             // either name, so nothing on it can change their declared "N".
             fields.Add(new TelegramField(27, "TransForm", TelegramFieldType.Protocol, new TelegramFieldLength(1), "N"));
-            fields.Add(new TelegramField(29, "SignType", TelegramFieldType.Protocol, new TelegramFieldLength(1), "N"));
+            fields.Add(new TelegramField(28, "SignType", TelegramFieldType.Protocol, new TelegramFieldLength(1), "N"));
 
             // ETX and CR close the layout after the two one-character flags.
             fields.Add(new TelegramField(29, "", TelegramFieldType.Protocol, new TelegramFieldLength(1), Telegram.ETX));

@@ -323,6 +323,10 @@ namespace Norvabex.Com.Print
                             PrintBuffer buffer = (PrintBuffer)_buffer.GetValue(1, index);
                             if (buffer == null || buffer.Count == 0)
                             {
+                                if (prt.Bell)
+                                {
+                                    Write(prt, c._bell(false));
+                                }
                                 Close(prt);
                                 continue;
                             }
@@ -838,7 +842,7 @@ span {
             {
                 if (_buffer == null)
                 {
-                    BufferInit(_prtDrivers.Count, _useDriverBuffer);
+                    BufferInit(Math.Max(_prtDrivers.Count, this.Printers.Count), _useDriverBuffer);
                 }
                 PrintBuffer buff = (PrintBuffer)_buffer.GetValue((int)part, index);
                 if (buff == null)
@@ -858,7 +862,7 @@ span {
             {
                 if (_buffer == null)
                 {
-                    BufferInit(_prtDrivers.Count, _useDriverBuffer);
+                    BufferInit(Math.Max(_prtDrivers.Count, this.Printers.Count), _useDriverBuffer);
                 }
                 PrintBuffer buff = (PrintBuffer)_buffer.GetValue((int)part, index);
                 if (buff == null)
@@ -954,6 +958,10 @@ span {
         {
             // Takes the maximum, not the sum, over columns: if column 0 holds 3 entries and column
             // 1 holds 5, the result is 5.
+            if (_buffer == null)
+            {
+                return 0;
+            }
             int count = _useDriverBuffer ? _prtDrivers.Count : this.Printers.Count, result = 0;
             for (int i = 0; i < count; i++)
             {
@@ -1369,6 +1377,8 @@ span {
                         Bitmap bitmap = UtilDraw.BitmapTo1Bpp((Bitmap)image);
 
                         bitmap.Save(imgFile);
+                        bitmap.Dispose();
+                        image.Dispose();
 
                         flag = File.Exists(imgFile);
 

@@ -39,11 +39,10 @@ namespace Norvabex.Com.Print
                     PrinterReservedEnum prtEnumChk;
                     try
                     {
-                        // The enum name is cut from the content with Util.Piece rather than taken
-                        // from reservedTmp, and the parse is case-sensitive; a name that matches
-                        // no member falls to none, which leaves tmpValue empty and deletes the
-                        // placeholder.
-                        prtEnumChk = (PrinterReservedEnum)Enum.Parse(typeof(PrinterReservedEnum), Util.Piece(Util.Piece(searchValue, '}', 0), '{', 1), false);
+                        // The enum name is cut from reservedTmp with Util.Piece, and the parse is
+                        // case-sensitive; a name that matches no member falls to none, which
+                        // leaves tmpValue empty and deletes the placeholder.
+                        prtEnumChk = (PrinterReservedEnum)Enum.Parse(typeof(PrinterReservedEnum), Util.Piece(Util.Piece(reservedTmp, '}', 0), '{', 1), false);
                     }
                     catch (ArgumentException)
                     {

@@ -465,6 +465,7 @@ namespace Norvabex.Com.UI
 				SmoothingMode saveSmoothingMode = gr.SmoothingMode;
 				gr.SmoothingMode = SmoothingMode.AntiAlias;
 				gr.FillPath(brush,pathSkin);
+				gr.SmoothingMode = saveSmoothingMode;
 			}
 
 			#region 글로우-쉐도우 처리

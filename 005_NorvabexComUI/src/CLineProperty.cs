@@ -170,6 +170,7 @@ public class CLineProperty
         int posX = 0;
         int posY = 0;
 
+        pen.Dispose();
         pen = new Pen(color1, this.PenSize);
 
         // Any style other than Dashed that reaches this method is drawn solid.
@@ -183,12 +184,14 @@ public class CLineProperty
             posX = (this.PenSize / 2);
             posY = this.Height;
             gr.DrawLine(pen, posX, 1, posX, posY);
+            gr.SmoothingMode = oldVal;
             return;
         }
 
         posX = this.Width;
         posY = (this.PenSize / 2);
         gr.DrawLine(pen, 1, posY, posX, posY);
+        gr.SmoothingMode = oldVal;
 
 
     }
@@ -215,9 +218,11 @@ public class CLineProperty
             posY = (this.PenSize / 2);
             drawing.AddLine(1, posY, posX, posY);
         }
+        pen.Dispose();
         pen = new Pen(color1, this.PenSize);
         gr.DrawPath(pen, drawing);
 
+        drawing.Dispose();
         drawing = new GraphicsPath();
         if (LingAlignType == LineAlign.verticality)
         {
@@ -232,7 +237,10 @@ public class CLineProperty
 
 
         drawing.CloseFigure();
+        pen.Dispose();
         pen = new Pen(color2, this.penSize);
         gr.DrawPath(pen, drawing);
+        drawing.Dispose();
+        gr.SmoothingMode = oldVal;
     }
 }

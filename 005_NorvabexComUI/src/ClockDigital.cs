@@ -19,9 +19,9 @@ namespace Norvabex.Com.UI
 
         /// <summary>
         /// Flipped on every tick: GetTime prints a colon while it is true and a space while it is
-        /// false. Being static, it is one value for all instances.
+        /// false. Each instance keeps its own value.
         /// </summary>
-        static bool toggle;
+        bool toggle;
 
         public ClockDigital()
         {

@@ -774,6 +774,10 @@ namespace Norvabex.Com.UI
             {
                 _totalPage = 1;
             }
+            if (_currPageIndex > _totalPage)
+            {
+                _currPageIndex = _totalPage;
+            }
 
             ShowButtonList();
         }

@@ -208,6 +208,8 @@ namespace Norvabex.Com.UI
 			// A disabled control draws the label in gray, whatever KsColor holds.
 			brush = (!Enabled) ? new System.Drawing.SolidBrush(Color.Gray) : new System.Drawing.SolidBrush(_ksForeColor);
 			e.Graphics.DrawString(this.Text, this.Font, brush, old, strFmt);
+			brush.Dispose();
+			strFmt.Dispose();
 		}
 		#endregion OnPaint
 
@@ -263,6 +265,30 @@ namespace Norvabex.Com.UI
 			}
 		}
 		#endregion OnMouseDown
+		#region OnMouseUp
+		/// <summary>
+		/// After the release, sets _state and _clicked from the real check state, so a press that
+		/// did not toggle Checked leaves no stale image.
+		/// </summary>
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			this._clicked = this.Checked;
+			switch (this.CheckState)
+			{
+				case CheckState.Checked:
+					this._state = System.Windows.Forms.VisualStyles.CheckBoxState.CheckedPressed;
+					break;
+				case CheckState.Unchecked:
+					this._state = System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal;
+					break;
+				default:
+					this._state = System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedDisabled;
+					break;
+			}
+			this.Invalidate();
+		}
+		#endregion OnMouseUp
 		#region OnCheckStateChanged
 		/// <summary>
 		/// Maps check state to an image only while enabled: Checked to pressed, Unchecked to

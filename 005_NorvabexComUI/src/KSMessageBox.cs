@@ -167,7 +167,9 @@ namespace Norvabex.Com.UI
                 message = message.Substring(0, 100);
                 message += "...";
             }
-            return kMsgBox.ShowMessageBox(message, title, buttons, icon, "","");
+            System.Windows.Forms.DialogResult result = kMsgBox.ShowMessageBox(message, title, buttons, icon, "","");
+            kMsgBox.Dispose();
+            return result;
         }
         /// <summary>
         /// Same as the short form, but passes buttonTitleSet and buttonKeySet through; they are
@@ -182,7 +184,9 @@ namespace Norvabex.Com.UI
                 message = message.Substring(0, 100);
                 message += "...";
             }
-            return kMsgBox.ShowMessageBox(message, title, buttons, icon, buttonTitleSet, buttonKeySet);
+            System.Windows.Forms.DialogResult result = kMsgBox.ShowMessageBox(message, title, buttons, icon, buttonTitleSet, buttonKeySet);
+            kMsgBox.Dispose();
+            return result;
         }
 
         private System.Windows.Forms.DialogResult ShowMessageBox(string message, string title, KSButtons buttons, KSIcon icon, string buttonTitleSet, string buttonKeySet)
@@ -631,14 +635,14 @@ namespace Norvabex.Com.UI
         /// <summary>
         /// Clears to the form colour, then draws a one-pixel black frame that starts one pixel
         /// above the bottom of the title bar: with a 36-pixel bar it begins at y 35 and spans the
-        /// clip width less one.
+        /// client width less one.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             e.Graphics.Clear(System.Drawing.Color.FromArgb(64, 64, 64));
             using (Brush brush = new SolidBrush(Color.Black))
             {
-                Rectangle posFrm = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+                Rectangle posFrm = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(this.ClientRectangle.Width - 1, this.ClientRectangle.Height));
                 UtilDraw.DrawBorder(e.Graphics, posFrm, brush, 1, 0, ShapesEnum.Rectangle);
                 brush.Dispose();
             }

@@ -136,8 +136,8 @@ namespace Norvabex.Com.UI
 		/// <param name="takesDelegate"></param>
 		public object Start(TakesAWhileDelegate2 takesDelegate)
 		{
-			// Same flow as the void overload but without a try block, so an exception from the
-			// delegate surfaces from EndInvoke to the caller and StopTask is skipped.
+			// Same flow as the void overload, but an exception from the delegate surfaces from
+			// EndInvoke to the caller after StopTask has run.
 			_pb = new PopupProgressBar();
 
 			_pb.ProgressTitleMsg = _msgTitle;
@@ -170,8 +170,15 @@ namespace Norvabex.Com.UI
 			}
 
 			// The delegate's own return value is handed back unchanged to the caller of Start.
-			object ret = taw.EndInvoke(result);
-			_progressMgr.StopTask();
+			object ret;
+			try
+			{
+				ret = taw.EndInvoke(result);
+			}
+			finally
+			{
+				_progressMgr.StopTask();
+			}
 
 			if (result.IsCompleted)
 			{

@@ -62,6 +62,7 @@ namespace Norvabex.Com.UI
         private TimeSpan _queryStart;
 
         private static Font _font;
+        private static readonly Font _defaultFont = new Font("맑은 고딕", 12, FontStyle.Bold);
         private static Color _color;
         private static Color _backColor1;
         private static Color _backColor2;
@@ -512,7 +513,7 @@ namespace Norvabex.Com.UI
             _prog = prog;
             _terminateTime = terminateTime;
             _getEvent = getEvent;
-            _font = new Font("맑은 고딕", 12, FontStyle.Bold);
+            _font = _defaultFont;
             _color = Color.White;
             _borderColor1 = Color.FromArgb(119, 185, 0);
             _borderColor2 = Color.FromArgb(0, 192, 0);
@@ -691,6 +692,7 @@ namespace Norvabex.Com.UI
                 // Passes the owner only when a form was given; otherwise ShowDialog is called with
                 // no explicit owner.
                 this.ShowDialog(formName == null ? null : this.Owner);
+                this.Dispose();
             }
             else
             {
@@ -750,10 +752,11 @@ namespace Norvabex.Com.UI
         private void gbButton1_Click(object sender, EventArgs e)
         {
             if (_stopWatch != null) _stopWatch.Stop();
+            this.timer1.Enabled = false;
 
             // This handler serves both the button and the timeout; when _getEvent is set,
             // subscribers hear of the close before the form closes.
-            if (_getEvent)
+            if (_getEvent && this.OnProgressClose != null)
             {
                 this.OnProgressClose(this, e);
             }

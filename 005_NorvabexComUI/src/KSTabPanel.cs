@@ -24,7 +24,12 @@ namespace Norvabex.Com.UI
             }
             set
             {
+                if (this._listPage != null)
+                    this._listPage.ListChanged -= new ListChangedEventHandler(_listPage_ListChanged);
                 this._listPage = value;
+                if (this._listPage != null)
+                    this._listPage.ListChanged += new ListChangedEventHandler(_listPage_ListChanged);
+                _listPage_ListChanged(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
@@ -74,6 +79,13 @@ namespace Norvabex.Com.UI
         {
             if (_listPage == null)
                 return;
+
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                DoubleBufferPanel child = this.Controls[i] as DoubleBufferPanel;
+                if (child != null && !_listPage.Contains(child))
+                    this.Controls.Remove(child);
+            }
              
             foreach (DoubleBufferPanel page in _listPage)
             {

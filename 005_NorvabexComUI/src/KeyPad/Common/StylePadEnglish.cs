@@ -87,7 +87,13 @@ namespace Norvabex.Com.UI.KeyPad.Common
         {
             this._pad = pad;
             // Removes all existing buttons first, so repeated calls leave only this style's keys.
+            Control[] oldControls = new Control[pad.Controls.Count];
+            pad.Controls.CopyTo(oldControls, 0);
             pad.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             this.createGlassBtn(pad, this.setKeypad(this._pad, this._pad.SYSARO_BUTTON_COLS));
             this._timerPad.Enabled = false;
             // 2000 ms is the window in which a repeat press on the same key changes the letter

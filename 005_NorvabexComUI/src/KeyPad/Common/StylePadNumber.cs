@@ -159,7 +159,15 @@ namespace Norvabex.Com.UI.KeyPad.Common
         public void setPadStyle(UserKeyPad pad)
         {
             this._pad = pad;
+            Control[] oldControls = new Control[_pad.Controls.Count];
+            _pad.Controls.CopyTo(oldControls, 0);
             _pad.Controls.Clear();
+            foreach (Control old in oldControls)
+            {
+                Font oldFont = (old is GlassButton) ? old.Font : null;
+                old.Dispose();
+                if (oldFont != null) oldFont.Dispose();
+            }
 
             createGlassBtn(pad, setKeypad(this._pad, this._isNumAsc, this._pad.SYSARO_BUTTON_COLS));
         }	

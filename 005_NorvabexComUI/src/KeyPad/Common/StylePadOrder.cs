@@ -159,6 +159,13 @@ namespace Norvabex.Com.UI.KeyPad.Common
 		public void setPadStyle(UserKeyPad pad)
 		{
 			this._pad = pad;
+			for (int i = this._pad.Controls.Count - 1; i >= 0; i--)
+			{
+				Control c = this._pad.Controls[i];
+				Font f = (c is GlassButton) ? c.Font : null;
+				c.Dispose();
+				if (f != null) f.Dispose();
+			}
 			this._pad.Controls.Clear();
 			this.createGlassBtn(pad, setKeypad(_pad, _pad.SYSARO_BUTTON_COLS));
 		}

@@ -109,6 +109,11 @@ namespace Norvabex.Com.UI.KeyPad.Common
             // from it. Clearing first means a repeat call replaces the old buttons instead of
             // stacking new ones.
             _pad = pad;
+            for ( int i = _pad.Controls.Count - 1; i >= 0; i-- )
+            {
+                if ( _pad.Controls[i] is GlassButton )
+                    _pad.Controls[i].Dispose();
+            }
             _pad.Controls.Clear();
             createGlassBtn( pad, setKeypad( _pad, _pad.SYSARO_BUTTON_COLS ) );
         }

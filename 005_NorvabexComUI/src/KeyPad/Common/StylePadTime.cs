@@ -115,6 +115,13 @@ namespace Norvabex.Com.UI.KeyPad.Common
         public void setPadStyle(UserKeyPad pad)
         {
             _pad = pad;
+            for (int i = _pad.Controls.Count - 1; i >= 0; i--)
+            {
+                System.Windows.Forms.Control old = _pad.Controls[i];
+                System.Drawing.Font oldFont = (old is GlassButton) ? old.Font : null;
+                old.Dispose();
+                if (oldFont != null) oldFont.Dispose();
+            }
             _pad.Controls.Clear();
             // Old buttons are removed first, so calling this again does not stack a second set.
             createGlassBtn(pad, setKeypad(_pad, _pad.SYSARO_BUTTON_COLS));

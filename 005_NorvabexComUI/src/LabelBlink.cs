@@ -26,12 +26,13 @@ namespace Norvabex.Com.UI
 			get{	return interval;	}
 			set{
 				interval = value;
-				// Zero or less stops the timer and puts back the last saved text, so the label
-				// stays visible; a positive value restarts blinking.
+				// Zero or less stops the timer and puts back the last saved text if the label is
+				// blanked, so the label stays visible; a positive value restarts blinking.
 				if(interval <= 0)
 				{
 					_timer.Enabled = false;
-					this.Text = currentText;
+					if(this.Text == "")
+						this.Text = currentText;
 					return;
 				}
 				else
@@ -48,7 +49,7 @@ namespace Norvabex.Com.UI
 
 			currentColor = this.ForeColor;
 
-			_timer = new Timer();
+			_timer = new Timer(components);
 			_timer.Interval = interval;
 			_timer.Enabled = true;
 			_timer.Tick += new EventHandler(Tick);

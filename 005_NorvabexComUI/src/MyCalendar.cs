@@ -70,6 +70,7 @@ namespace Norvabex.Com.UI
 		private DateTime SelectionStart=DateTime.Now,
 												SelectionEnd=DateTime.Now;
 		System.Drawing.Pen _pen;
+		private bool mLayoutDone;
     /// <summary>
     /// Holds one Rectangle per month panel drawn in the last paint; the mouse handlers use the list
     /// index as the month offset from Start, and CREATESELECTION uses its Count as the number of
@@ -238,13 +239,13 @@ namespace Norvabex.Com.UI
 
 		public void InitDate(DateTime startDate, DateTime endDate)
 		{
-            // The day count that Util.DateDiff returns is added back to startDate, so the end
-            // keeps the time of day of startDate; CREATESELECTION then gets the end date, which in
-            // Free mode keeps the start and sets the end.
+            // The day count that Util.DateDiff returns is added back to the date of startDate, so
+            // the start and the end both fall at midnight; CREATESELECTION then gets the end
+            // date, which in Free mode keeps the start and sets the end.
             double dif = Util.DateDiff("d", startDate, endDate);
-			SelectionStart = startDate;
+			SelectionStart = startDate.Date;
 			Start = SelectionStart;
-			SelectionEnd = startDate.AddDays(dif);
+			SelectionEnd = startDate.Date.AddDays(dif);
 			CREATESELECTION(SelectionEnd);
 			InitStartMonth(Start);
 		}
@@ -308,8 +309,8 @@ namespace Norvabex.Com.UI
       // gives 7, which wraps to 0, so Sunday is the last header.
       int localindex=startWeek+index;
 
-      if(localindex==7)
-        localindex=0;
+      if(localindex>=7)
+        localindex-=7;
 
       if(localindex<0 || localindex>6)
         localindex=0;
@@ -334,7 +335,7 @@ namespace Norvabex.Com.UI
       if(startday<=firstday)
         offset=firstday-startday;
       else
-        offset=7-startday-firstday;        
+        offset=7-startday+firstday;        
 
       double dif=(dt-firstDayInMonth).TotalDays;
       // Columns and rows count from the panel's top-left corner, and the first two rows are kept
@@ -360,7 +361,7 @@ namespace Norvabex.Com.UI
 			if (startday <= firstday)
 				offset = firstday - startday;
 			else
-				offset = 7 - startday - firstday;
+				offset = 7 - startday + firstday;
 			
 			// 클릭한 위치의 날자
 			int rheight = _HEIGHT;
@@ -393,6 +394,7 @@ namespace Norvabex.Com.UI
 			_pen=new Pen(color,1); 
 			_pen.DashStyle=DashStyle.Solid;
 			gr.DrawLine(_pen,p1,p2); // 보드
+			_pen.Dispose();
 		}
 
     // 사용자 선택에 따른 날짜 선택
@@ -416,7 +418,7 @@ namespace Norvabex.Com.UI
 							if(endday<=start)
 								dif=start-endday;
 							else
-								dif=7-endday-start;            
+								dif=7-endday+start;            
 										
 							SelectionStart = seldate.AddDays(-dif);					
 							SelectionEnd = SelectionStart.AddDays(6); 
@@ -569,6 +571,8 @@ namespace Norvabex.Com.UI
 			SolidBrush brWeekday = new SolidBrush((System.Drawing.Color.FromArgb(21, 38, 82)));
 			
 			SolidBrush brHolidy = new SolidBrush(mHolid);
+			SolidBrush brBackCal = new SolidBrush(mBackCalDates);
+			SolidBrush brBackSel = new SolidBrush(mBackSelDates);
 			int _rowheight=_HEIGHT;
 			StringFormat sf=new StringFormat();
 			sf.Alignment=StringAlignment.Center;
@@ -661,13 +665,13 @@ namespace Norvabex.Com.UI
 						last_y=rt1.Y;
 
 						Rectangle fillRt = new Rectangle(offsetx + (_rowheight/2)-20, last_y + 1, this.Width+_rowheight, _rowheight + 1);
-						e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackCalDates), fillRt);
+						e.Graphics.FillRectangle(brBackCal, fillRt);
 
 						rtback = new Rectangle(-40, last_y + 1, _rowheight - 2, _rowheight);
-						e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackCalDates), rtback);
+						e.Graphics.FillRectangle(brBackCal, rtback);
 
 						rtback2 = new Rectangle(this.Width - _rowheight, last_y + 1, _rowheight - 2, _rowheight);
-						e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackCalDates), rtback2);
+						e.Graphics.FillRectangle(brBackCal, rtback2);
 					}
 
 					// 마우스 선택시 백그라운드 색상 선택
@@ -683,7 +687,7 @@ namespace Norvabex.Com.UI
 							endRt.X = rt1.Right - endRt.Width - 2;
 
 							Rectangle drawRt = new Rectangle(startRt.X, startRt.Y, rt1.Width, _rowheight);
-							e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackSelDates), drawRt);
+							e.Graphics.FillRectangle(brBackSel, drawRt);
 							
 						}
 						else 
@@ -696,11 +700,11 @@ namespace Norvabex.Com.UI
 								Rectangle startRt = rtback;
 								startRt.X = rt1.X - 2;
 								startRt.Width -= 2;
-								e.Graphics.FillEllipse(new System.Drawing.SolidBrush(mBackSelDates), startRt);
+								e.Graphics.FillEllipse(brBackSel, startRt);
 
 								startRt.X += (startRt.Width / 2) + 1;
 								startRt.Width = rt1.Width - (_rowheight / 2) + 5;
-								e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackSelDates), startRt);
+								e.Graphics.FillRectangle(brBackSel, startRt);
 							}
 
 							if (dt == SelectionEnd)
@@ -708,11 +712,11 @@ namespace Norvabex.Com.UI
 								Rectangle endRt = rtback2;
                 
 								endRt.X = rt1.Right - endRt.Width + 4;
-								e.Graphics.FillEllipse(new System.Drawing.SolidBrush(mBackSelDates), endRt);
+								e.Graphics.FillEllipse(brBackSel, endRt);
 
 								endRt.X = rt1.X - 1;
 								endRt.Width = rt1.Width - (_rowheight / 2) + 3;
-								e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackSelDates), endRt);
+								e.Graphics.FillRectangle(brBackSel, endRt);
 							}
 
 							if (dt != SelectionStart && dt != SelectionEnd)
@@ -722,7 +726,7 @@ namespace Norvabex.Com.UI
 								drawRt.X -= 1;
 								drawRt.Width += 2;
 
-								e.Graphics.FillRectangle(new System.Drawing.SolidBrush(mBackSelDates), drawRt);
+								e.Graphics.FillRectangle(brBackSel, drawRt);
 							}
 						}
 					}				
@@ -762,6 +766,18 @@ namespace Norvabex.Com.UI
 				}
 			}
 		
+			brWeekday.Dispose();
+			brHolidy.Dispose();
+			brBackCal.Dispose();
+			brBackSel.Dispose();
+			sf.Dispose();
+			weekendBr.Dispose();
+			weekstartBr.Dispose();
+			FONT2B.Dispose();
+			FONT.Dispose();
+			weekFONT.Dispose();
+			lgb_Body.Dispose();
+
 			base.OnPaint (e);
 		}
 
@@ -769,14 +785,18 @@ namespace Norvabex.Com.UI
 
 		protected override void OnLayout(LayoutEventArgs levent) 
 		{
-			// Each layout pass sets Free mode and a single-day selection of today, so a mode or
-			// range set before layout runs is replaced.
-			mSelectionMode = SMode.Free;
-			Start = DateTime.Now.Date;
-			SelectionStart = Start;
-			SelectionEnd = Start;
-			CREATESELECTION(Start);
-			InitStartMonth(Start);
+			// The first layout pass sets Free mode and a single-day selection of today, so a mode or
+			// range set before that pass runs is replaced.
+			if(!mLayoutDone)
+			{
+				mLayoutDone = true;
+				mSelectionMode = SMode.Free;
+				Start = DateTime.Now.Date;
+				SelectionStart = Start;
+				SelectionEnd = Start;
+				CREATESELECTION(Start);
+				InitStartMonth(Start);
+			}
 
 			base.OnLayout (levent);
 		}

@@ -26,7 +26,7 @@ namespace Norvabex.Com.UI
             this.Height = ParentForm.Height;
             this.Top = ParentForm.Top;
             this.Left = ParentForm.Left;
-            this.StartPosition = ParentForm.StartPosition;
+            this.StartPosition = FormStartPosition.Manual;
             this.Opacity = 0.75;
             this.Load += new EventHandler(OverlayForm_Load);
         }

@@ -64,9 +64,9 @@ namespace Norvabex.Com.UI
         {
             if (_userDateBox != null)
             {
-                // DateTime.ToString uses the current culture's default pattern, so the box
-                // receives the time part as well as the date.
-                _userDateBox.KSText = this.userCalendar.ActiveDate.ToString();
+                // ToShortDateString uses the current culture's short date pattern, so the box
+                // receives only the date.
+                _userDateBox.KSText = this.userCalendar.ActiveDate.ToShortDateString();
             }
 
             // The cast requires the direct parent to be a Form. Any other parent throws here

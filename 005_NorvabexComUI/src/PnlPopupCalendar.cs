@@ -74,10 +74,10 @@ namespace Norvabex.Com.UI
         {
             if (OnNotifyParent == null)
             {
-                // Assumes the message has at least 10 characters. With a yyyy-MM-dd short date
+                // Keeps at most the first 10 characters of the message. With a yyyy-MM-dd short date
                 // pattern, 6 March 2012 becomes "2012-03-06", exactly 10 characters, so the cut
                 // keeps all of it.
-                _selectedDate = e.Message.Substring(0, 10);
+                _selectedDate = e.Message.Substring(0, Math.Min(10, e.Message.Length));
 
                 ((Form)this.Parent).DialogResult = DialogResult.Yes;
                 ((Form)this.Parent).Close();
@@ -110,9 +110,9 @@ namespace Norvabex.Com.UI
             //윤곽선 그리기
             Brush brush1 = new SolidBrush(Color.Black);
             // The border starts one pixel above the title bar's bottom and takes its size from the
-            // clip rectangle. A full repaint of 363 by 497 with a 36-high bar gives a rectangle at
+            // client area. A panel of 363 by 497 with a 36-high bar gives a rectangle at
             // (0, 35) sized 362 by 497.
-            Rectangle rect1 = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+            Rectangle rect1 = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height));
             UtilDraw.DrawBorder(e.Graphics, rect1, brush1, 1f, 0f, ShapesEnum.Rectangle);
 
             brush1.Dispose();

@@ -93,7 +93,7 @@ namespace Norvabex.Com.UI
 			using (Brush lineBrush = new SolidBrush(Color.Black)) {
 				// The border starts one pixel above the title bar's bottom edge, so the frame
 				// meets the bar.
-				Rectangle borderRect = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height-1), new Size(e.ClipRectangle.Width-1, e.ClipRectangle.Height) );
+				Rectangle borderRect = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height-1), new Size(this.ClientSize.Width-1, this.ClientSize.Height - this.userSmallTitleBar1.Size.Height) );
 				UtilDraw.DrawBorder(e.Graphics, borderRect, lineBrush, 1f, 0f, ShapesEnum.Rectangle);
 			}
 		}

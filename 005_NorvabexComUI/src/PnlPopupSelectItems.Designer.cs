@@ -527,7 +527,7 @@ namespace Norvabex.Com.UI
         {
             if (_isRadio)
             {
-                for (int i = 0; i < _items.Count; i++)
+                for (int i = 0; _items != null && i < _items.Count; i++)
                 {
                     if (_radio[i].Checked == true)
                     {
@@ -538,7 +538,7 @@ namespace Norvabex.Com.UI
             }
             else
             {
-                for (int i = 0; i < _items.Count; i++)
+                for (int i = 0; _items != null && i < _items.Count; i++)
                 {
                     if (_check[i].Checked == true)
                         CheckedItems.Add(_items[i].Code);
@@ -554,7 +554,7 @@ namespace Norvabex.Com.UI
 
         private void ksCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
-
+            Check = ksCheckBox1.Checked;
         }
     }
 }

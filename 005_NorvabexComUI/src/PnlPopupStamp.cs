@@ -225,7 +225,7 @@ namespace Norvabex.Com.UI
 
         private void gbBtnUse_Click(object sender, EventArgs e)
         {
-            if (this.currnetStamp == 0)
+            if (this.currnetStamp == 0 || Util.ToInteger(this.ksTextBox1.KSText) < 0)
                 return;
 
             // With currnetStamp 7 and the text "3", i runs from 6 down to 4, which turns slots 7,

@@ -101,6 +101,7 @@ namespace Norvabex.Com.UI
           {
             try
             {
+              if (_frmBackLayout != null) _frmBackLayout.Dispose();
               _frmBackLayout = new FrmBackLayout(f1);
               _frmBackLayout.ShowDialog();
               // The result comes from the hosted form, not from the backdrop.
@@ -108,8 +109,9 @@ namespace Norvabex.Com.UI
             }
             catch (Exception ex)
             {
-              // After an error the result stays OK.
+              // After an error the result is Abort.
               KSMessageBox.Show(ex.Message, "에러", KSMessageBox.KSButtons.OK, KSMessageBox.KSIcon.Error);
+              rtn = DialogResult.Abort;
             }
           }
         }

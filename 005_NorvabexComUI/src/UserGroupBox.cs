@@ -1087,15 +1087,18 @@ namespace Norvabex.Com.UI
                     {
                         try
                         {
-                            int x = imgList.Images[ImageSelectIndex].Width;
-                            int y = imgList.Images[ImageSelectIndex].Height;
+                            using (Image img = imgList.Images[ImageSelectIndex])
+                            {
+                                int x = img.Width;
+                                int y = img.Height;
 
-                            // ImageSize is reset to the selected image's size before drawing. Any
-                            // exception in this block is swallowed, so a failing index just leaves
-                            // the image out.
-                            imgList.ColorDepth = ColorDepth.Depth32Bit;
-                            imgList.ImageSize = new Size(x, y);
-                            gr.DrawImage(imgList.Images[ImageSelectIndex], ImageLocation);
+                                // ImageSize is reset to the selected image's size before drawing. Any
+                                // exception in this block is swallowed, so a failing index just leaves
+                                // the image out.
+                                imgList.ColorDepth = ColorDepth.Depth32Bit;
+                                imgList.ImageSize = new Size(x, y);
+                                gr.DrawImage(img, ImageLocation);
+                            }
                         }
                         catch (Exception)
                         {
@@ -1502,6 +1505,18 @@ namespace Norvabex.Com.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (bmpBackBuffer != null)
+                {
+                    bmpBackBuffer.Dispose();
+                    bmpBackBuffer = null;
+                }
+                if (imgList != null)
+                {
+                    imgList.Dispose();
+                }
             }
             base.Dispose(disposing);
         }

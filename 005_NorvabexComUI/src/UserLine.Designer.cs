@@ -32,6 +32,11 @@ namespace Norvabex.Com.UI
             {
                 components.Dispose();
             }
+            if (disposing && (this.bmpBackBuffer != null))
+            {
+                this.bmpBackBuffer.Dispose();
+                this.bmpBackBuffer = null;
+            }
             base.Dispose(disposing);
         }
 

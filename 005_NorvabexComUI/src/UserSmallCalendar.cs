@@ -227,7 +227,19 @@ namespace Norvabex.Com.UI
         {
             // Old cells are dropped each time, so per-cell state such as the Active tag never
             // carries over between months.
+            List<Control> oldCells = new List<Control>();
+            foreach (Control c in pnlDays.Controls) oldCells.Add(c);
             pnlDays.Controls.Clear();
+            foreach (Control c in oldCells)
+            {
+                UserGroupBox oldGb = c as UserGroupBox;
+                c.Dispose();
+                if (oldGb != null)
+                {
+                    oldGb.Label.Font.Dispose();
+                    oldGb.Label2.Font.Dispose();
+                }
+            }
 
             int yLoca = 0;
             int iWidth = pnlDays.Width;

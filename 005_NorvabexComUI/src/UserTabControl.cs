@@ -38,8 +38,8 @@ namespace Norvabex.Com.UI {
             set
             {
                 // No range check is made. An index at or beyond the button count leaves the
-                // buttons as they are. A negative index reaches the array indexer, because
-                // GetTabButton checks only the upper bound. Invalidate triggers the repaint that
+                // buttons as they are. A negative index also leaves them as they are, because
+                // GetTabButton returns null for it. Invalidate triggers the repaint that
                 // brings the matching page to the front.
                 _selectedIndex = value;
                 SetTabActive(GetTabButton(_selectedIndex));
@@ -236,7 +236,7 @@ namespace Norvabex.Com.UI {
 
 		public TabButton GetTabButton (int index)		
 		{		
-			if (_tabButtonList != null && index < _tabButtonList.Length)
+			if (_tabButtonList != null && index >= 0 && index < _tabButtonList.Length)
 			{
 				return _tabButtonList [index];
 			}

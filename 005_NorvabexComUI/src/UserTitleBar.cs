@@ -202,10 +202,11 @@ namespace Norvabex.Com.UI
         {
             get
             {
-                return picLogo.Image;
+                return picLogo.Image ?? picLogo.BackgroundImage;
             }
             set
             {
+                picLogo.BackgroundImage = null;
                 picLogo.Image = value;
             }
         }

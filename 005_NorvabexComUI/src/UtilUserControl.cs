@@ -761,7 +761,7 @@ namespace Norvabex.Com.UI
                 // Each column gets an equal integer share: 32 over 3 columns adds 10 to each, 30
                 // in total.
                 for (int i = 0; i < colPersentArray.Length; i++) fg.Cols[i].Width += widthPlus / colPersentArray.Length;
-                int fix = fgWidth - (per + widthPlus) - rowStyle;
+                int fix = widthPlus % colPersentArray.Length;
                 fg.Cols[colPersentArray.Length - 1].Width += fix > 0 ? fix : -fix;
             }
         }

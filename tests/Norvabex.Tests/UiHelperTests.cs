@@ -85,9 +85,10 @@ namespace Norvabex.Tests
             Assert.Equal(222, copy.Cols[2].Width);
             Assert.Equal(1, copy.Rows.Count);
 
-            // 550 px: 5 px a percent, then the rest less 1 (all rows fit) shared out: 49 / 3 = 16 each.
+            // 550 px: 5 px a percent, then the rest less 1 (all rows fit) shared out: 49 / 3 = 16 each,
+            // and the 1 px over goes to the last column.
             UtilUserControl.ResizeFlexGrid(src, new[] { 20, 30, 50 });
-            Assert.Equal(new[] { 116, 166, 266 }, Enumerable.Range(0, 3).Select(c => src.Cols[c].Width));
+            Assert.Equal(new[] { 116, 166, 267 }, Enumerable.Range(0, 3).Select(c => src.Cols[c].Width));
         }
 
         [Fact]
@@ -98,9 +99,10 @@ namespace Norvabex.Tests
             grid.ColumnInfo = "KEY\t0\t\nSEQ\t4\t\nCODE\t90\t\nNAME\t90\t\n";
             Assert.Equal(new[] { 0, 4 }, Enumerable.Range(0, 2).Select(c => grid.Cols[c].Width));
 
-            // 0, 150, 250 and 100 px, then the 49 px left less 1 shared out: 12 each, the key column too
+            // 0, 150, 250 and 100 px, then the 50 px left less 1 shared out: 12 each, the key column too,
+            // and the 1 px over to the last column
             UtilUserControl.ResizeFlexGrid(grid, new[] { 0, 30, 50, 20 });
-            Assert.Equal(new[] { 12, 162, 262, 112 }, Enumerable.Range(0, 4).Select(c => grid.Cols[c].Width));
+            Assert.Equal(new[] { 12, 162, 262, 113 }, Enumerable.Range(0, 4).Select(c => grid.Cols[c].Width));
         }
 
         [Fact]

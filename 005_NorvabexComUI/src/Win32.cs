@@ -8,7 +8,7 @@ namespace Norvabex.Com.UI
 {
 	internal static class Win32
 	{
-		[DllImport("uxtheme.dll")]
+		[DllImport("uxtheme.dll", CharSet = CharSet.Unicode)]
 		public static extern IntPtr SetWindowTheme(IntPtr hWnd, string pszSubAppName, string pszSubIdList);
 
 		[DllImport("user32", CharSet = CharSet.Auto)]

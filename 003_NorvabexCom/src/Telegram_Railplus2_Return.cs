@@ -89,7 +89,7 @@ namespace Norvabex.Com
             // These two fixed protocol bytes sit between JobType and CompanyInfo. The
             // acknowledgement layout uses the same pair at the same place.
             fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)1));
-            fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)0x8C));
+            fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (byte)0x8C));
             fields.Add(new TelegramField(seq++, "CompanyInfo", TelegramFieldType.Charactor, new TelegramFieldLength(50, false), ""));
             fields.Add(new TelegramField(seq++, "TransactionID", TelegramFieldType.Charactor, new TelegramFieldLength(20, false), ""));
             fields.Add(new TelegramField(seq++, "ID_EP", TelegramFieldType.Charactor, new TelegramFieldLength(16, false), ""));

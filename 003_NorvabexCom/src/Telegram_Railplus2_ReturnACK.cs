@@ -60,7 +60,7 @@ namespace Norvabex.Com
             fields.Add(new TelegramField(seq++, "JobType", TelegramFieldType.Charactor, new TelegramFieldLength(2, false),
                 _isCharge?"C3":"R3"));//환불전문의 ACK는 'C3' or 'R3'로 한다.
             fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)1));
-            fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (char)0x8C));
+            fields.Add(new TelegramField(seq++, "", TelegramFieldType.Protocol, new TelegramFieldLength(1, false), (byte)0x8C));
             fields.Add(new TelegramField(seq++, "CompanyInfo", TelegramFieldType.Charactor, new TelegramFieldLength(50, false), ""));
             fields.Add(new TelegramField(seq++, "TransactionID", TelegramFieldType.Charactor, new TelegramFieldLength(20, false), ""));
             fields.Add(new TelegramField(seq++, "ID_EP", TelegramFieldType.Charactor, new TelegramFieldLength(16, false), ""));

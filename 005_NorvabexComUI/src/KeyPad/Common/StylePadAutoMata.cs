@@ -54,6 +54,8 @@ namespace Norvabex.Com.UI.KeyPad.Common
         public void setPadStyle(UserKeyPad pad)
         {
             _pad = pad;
+            for (int i = pad.Controls.Count - 1; i >= 0; i--)
+                pad.Controls[i].Dispose();
             pad.Controls.Clear();
             initKeyPadList();
             this.createGlassBtn(pad, this.setKeypad(_pad, _pad.SYSARO_BUTTON_COLS));

@@ -23,6 +23,8 @@ namespace Norvabex.Com.UI.KeyPad.Common
         public void setPadStyle(UserKeyPad pad)
         {
             _pad = pad;
+            for (int i = _pad.Controls.Count - 1; i >= 0; i--)
+                _pad.Controls[i].Dispose();
             _pad.Controls.Clear();
             createGlassBtn(pad, setKeypad(_pad, _pad.SYSARO_BUTTON_COLS));
         }

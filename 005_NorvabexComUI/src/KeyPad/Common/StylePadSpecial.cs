@@ -117,6 +117,8 @@ namespace Norvabex.Com.UI.KeyPad.Common
 		public void setPadStyle(UserKeyPad pad)
 		{
 			this._pad = pad;
+			for (int i = this._pad.Controls.Count - 1; i >= 0; i--)
+				this._pad.Controls[i].Dispose();
 			this._pad.Controls.Clear();
 			this.createGlassBtn(pad, setKeypad(_pad, _pad.SYSARO_BUTTON_COLS));
 

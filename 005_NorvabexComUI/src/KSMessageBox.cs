@@ -635,14 +635,14 @@ namespace Norvabex.Com.UI
         /// <summary>
         /// Clears to the form colour, then draws a one-pixel black frame that starts one pixel
         /// above the bottom of the title bar: with a 36-pixel bar it begins at y 35 and spans the
-        /// client width less one.
+        /// client width less one, its bottom edge on the last row.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             e.Graphics.Clear(System.Drawing.Color.FromArgb(64, 64, 64));
             using (Brush brush = new SolidBrush(Color.Black))
             {
-                Rectangle posFrm = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(this.ClientRectangle.Width - 1, this.ClientRectangle.Height));
+                Rectangle posFrm = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(this.ClientRectangle.Width - 1, this.ClientRectangle.Height - userSmallTitleBar1.Size.Height));
                 UtilDraw.DrawBorder(e.Graphics, posFrm, brush, 1, 0, ShapesEnum.Rectangle);
                 brush.Dispose();
             }

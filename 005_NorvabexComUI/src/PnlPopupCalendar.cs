@@ -111,8 +111,8 @@ namespace Norvabex.Com.UI
             Brush brush1 = new SolidBrush(Color.Black);
             // The border starts one pixel above the title bar's bottom and takes its size from the
             // client area. A panel of 363 by 497 with a 36-high bar gives a rectangle at
-            // (0, 35) sized 362 by 497.
-            Rectangle rect1 = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height));
+            // (0, 35) sized 362 by 461, so its bottom edge is the last row.
+            Rectangle rect1 = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height - this.userSmallTitleBar1.Size.Height));
             UtilDraw.DrawBorder(e.Graphics, rect1, brush1, 1f, 0f, ShapesEnum.Rectangle);
 
             brush1.Dispose();

@@ -802,11 +802,11 @@ namespace Norvabex.Com.UI
 
                 if (this.userSmallTitleBar1.Visible)
                 {
-                    rectBorder = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+                    rectBorder = new Rectangle(new Point(0, this.userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height - this.userSmallTitleBar1.Size.Height));
                 }
                 else
                 {
-                    rectBorder = new Rectangle(new Point(0, 0), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+                    rectBorder = new Rectangle(new Point(0, 0), new Size(this.ClientSize.Width - 1, this.ClientSize.Height - 1));
                 }
                 UtilDraw.DrawBorder(e.Graphics, rectBorder, bd, 1, 0, ShapesEnum.Rectangle);  
             }

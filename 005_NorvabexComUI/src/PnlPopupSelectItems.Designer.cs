@@ -517,7 +517,7 @@ namespace Norvabex.Com.UI
         {
             using (Brush blackBrush = new SolidBrush(Color.Black))
             {
-                Rectangle rectangle = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+                Rectangle rectangle = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height - userSmallTitleBar1.Size.Height));
                 UtilDraw.DrawBorder(e.Graphics, rectangle, blackBrush, 1, 0, ShapesEnum.Rectangle);
                 blackBrush.Dispose();
             }

@@ -919,7 +919,7 @@ namespace Norvabex.Com.UI
             {
                 // The border starts one pixel above the bottom of the title bar, so the frame
                 // joins the title bar instead of covering it.
-                Rectangle rect = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(e.ClipRectangle.Width - 1, e.ClipRectangle.Height));
+                Rectangle rect = new Rectangle(new Point(0, userSmallTitleBar1.Size.Height - 1), new Size(this.ClientSize.Width - 1, this.ClientSize.Height - userSmallTitleBar1.Size.Height));
                 UtilDraw.DrawBorder(e.Graphics, rect, brush, 1, 0f, ShapesEnum.Rectangle);
                 brush.Dispose();
             }

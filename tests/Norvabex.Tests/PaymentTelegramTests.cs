@@ -76,14 +76,24 @@ namespace Norvabex.Tests
         [Fact]
         public void TransitCardTelegramsBuildAndParse()
         {
-            byte[] pay = new Telegram_Railplus2 { TerminalNo = "DPT0TEST01", TransactionID = "T0001", BPDA = 1250 }.GetData();
+            byte[] pay = new Telegram_Railplus2 { TerminalNo = "DPT0TEST01", TelegramNo = 123456789012, TransactionID = "T0001", BPDA = 1250 }.GetData();
             Assert.Equal("0464", Ks.GetString(pay, 0, 4));
             Assert.Equal(468, pay.Length);
+            Assert.Equal("123456789012", Ks.GetString(pay, 21, 12));
             Assert.Equal("TX", Ks.GetString(pay, 66, 2));
-            Assert.Equal("A1", Ks.GetString(new Telegram_Railplus2_PL().GetData(), 66, 2));
+            byte[] pl = new Telegram_Railplus2_PL().GetData();
+            Assert.Equal("A1", Ks.GetString(pl, 66, 2));
+            Assert.Equal(new byte[] { 0x01, 0x8C }, new[] { pl[68], pl[69] });
+
+            // A refund telegram reused after a charge-cancel gets the refund layout back, BranchName included.
+            Telegram_Railplus2_Return refund = new Telegram_Railplus2_Return { IsCancelChargePrev = true, JobType = "H1" };
+            refund.IsCancelChargePrev = false;
+            refund.JobType = "R1";
+            Assert.Equal(468, refund.GetData().Length);
 
             Telegram_Railplus2Res res = new Telegram_Railplus2Res();
-            Assert.True(res.SetData(new Telegram_Railplus2Res { TerminalNo = "DPT0TEST01", Status = "X", Message = "잔액부족" }.GetData()));
+            Assert.True(res.SetData(new Telegram_Railplus2Res { TerminalNo = "DPT0TEST01", TelegramNo = 123456789012, Status = "X", Message = "잔액부족" }.GetData()));
+            Assert.Equal(123456789012, res.TelegramNo);
             Assert.Equal("X", res.Status);
             Assert.Equal("잔액부족", res.Message);
         }

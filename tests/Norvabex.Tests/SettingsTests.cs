@@ -52,6 +52,7 @@ namespace Norvabex.Tests
                 Row(db, "credit", "receipt", "Y|N|Y", "N");
                 Row(db, "sale", "vat", "1|10|0|0", "");
                 Row(db, "sale", "closing", "N|N|Y|N|N", "06:00,04:00|");
+                Row(db, "sale", "saletime", "", "10:00,22:00");
                 Row(db, "sale", "selllogin", "0|N|M01|N|N|N|N", "");
                 Row(db, "sale", "multi_sell", "Y", "");
                 Row(db, "print", "order", "Y", "N|N||Y|Y|2|N|N|N|N");
@@ -103,6 +104,7 @@ namespace Norvabex.Tests
             Assert.Equal(VatConfigEnum.Exclude, AppDefine.SaleEnvironment.VatConfig);
             Assert.Equal(0.1f, AppDefine.SaleEnvironment.VAT);
             Assert.Equal("04:00", AppDefine.SaleEnvironment.CloseTime[0, 1]);
+            Assert.Equal("22:00", AppDefine.SaleEnvironment.SaleTime[0, 1]);
             Assert.Equal("MATE01", AppDefine.SaleEnvironment.SellLoginBaseRealID);
             Assert.True(AppDefine.SaleEnvironment.IsMultiSeller);
             Assert.Equal(12, AppDefine.SaleEnvironment.MultiSellerMaxIndex);

@@ -271,6 +271,8 @@ namespace Norvabex.Tests
             Assert.Equal(0, tabs.Controls.GetChildIndex(stock));
             Assert.True(buttons[1].Font.Bold && !buttons[0].Font.Bold);
             Assert.Equal(1, changes);
+            tabs.SelectedIndex = -1;
+            Assert.True(buttons[1].Font.Bold);
 
             KSTabPanel panel = new KSTabPanel();
             DoubleBufferPanel first = new DoubleBufferPanel { Name = "p1" }, second = new DoubleBufferPanel { Name = "p2" };

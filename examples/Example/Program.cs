@@ -26,7 +26,7 @@ namespace Example
             AppDefine.RegistryPath = regPath;
             string errMsg;
 
-            // ---- Web services (issue 8): the Asp2 login as the program's setup stores it, then the server clock ----
+            // ---- Web services: the Asp2 login as the program's setup stores it, then the server clock ----
             Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newaspyn", "Y", true);
             Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newaspid", Env("NORVABEX_ASP2_ID", "demo"), true);
             Util.SetRegistry(RegistryType.CurrentUser, regPath + @"\remote", "newasppwd", Env("NORVABEX_ASP2_PWD", "demo"), true);
@@ -36,7 +36,7 @@ namespace Example
             string serverTime;
             Console.WriteLine("Server clock: " + (AppDefine.Asp2Helper.GetDateTime(out serverTime, out errMsg) ? serverTime : "failed: " + errMsg));
 
-            // ---- Payments (issue 9): one card approval (MS track) through the VAN, the stand-in on NORVABEX_VAN_PORT ----
+            // ---- Payments: one card approval (MS track) through the VAN, the stand-in on NORVABEX_VAN_PORT ----
             CreditHelper credit = new CreditHelper(VANType.NORVERIX);
             credit.ServerIP = "127.0.0.1";
             credit.ServerPort = int.Parse(Env("NORVABEX_VAN_PORT", "18101"));
@@ -46,7 +46,7 @@ namespace Example
             Console.WriteLine("Card approval: " + card.Type + (card.Type == CreditResultType.Success
                 ? ", status " + approval.Status + " " + approval.Message1 + ", approval no " + approval.ApprNo : ": " + card.ErrorMessage.TrimEnd('\0')));
 
-            // ---- Database, settings and utilities (issue 10): the startup configuration from the ini files beside the program,
+            // ---- Database, settings and utilities: the startup configuration from the ini files beside the program,
             //      the registry and the SQL Server stand-in on NORVABEX_SQL_PORT; then a few settings and the server clock ----
             string appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             AppDefine.IniFilePath = Path.Combine(appPath, "norvabex.ini");
@@ -70,7 +70,7 @@ namespace Example
             // ---- Printing (issues 7 and 11): a receipt from its template rows to the PPS print server stand-in (PrintReceipt.cs) ----
             PrintReceipt.Run(regPath, Env("NORVABEX_PPS_PORT", "18301"), Env("NORVABEX_PPS_RECORD", "/tmp/norvabex-standins/pps.bin"));
 
-            // ---- Screens (issue 12): the run's result in the POS message box; the example ends on its button. Nobody can
+            // ---- Screens: the run's result in the POS message box; the example ends on its button. Nobody can
             //      click on a virtual display: with NORVABEX_EXAMPLE_BOX_MS set, the box closes unanswered after that many ms ----
             bool paid = card.Type == CreditResultType.Success;
             int boxMs;

@@ -28,7 +28,7 @@ start() {
     launch payserver mono stubs/PayServer/bin/Debug/net48/PayServer.exe
     launch serialpeer stubs/native/bin/serialpeer "$NORVABEX_SERIAL_DIR/$NORVABEX_SERIAL_COM" "$NORVABEX_SERIAL_RECORD"
     wait_port "$NORVABEX_VAN_PORT"; wait_port "$NORVABEX_CAT_PORT"; wait_port "$NORVABEX_GIFT_PORT"; wait_port "$NORVABEX_PAYHTTP_PORT"
-    launch sqlserver python3 stubs/SqlServer/sqlserver.py 003_NorvabexCom/sql/schema.sql 003_NorvabexCom/sql/data.sql
+    launch sqlserver python3 stubs/SqlServer/sqlserver.py Norvabex.Com/sql/schema.sql Norvabex.Com/sql/data.sql
     wait_port "$NORVABEX_SQL_PORT"
     # printing: the PPS print server recorder, the spooler's queue folder, the receipt printer's serial peer
     mkdir -p "$NORVABEX_SPOOL_DIR"

@@ -265,9 +265,14 @@ namespace Norvabex.Com
                     }
                 }
 
-                // The key always uses the item's real seat index, even when div is false; the
-                // final pass builds the same key with seat 0 in that case.
-                String key = String.Format("{0}:{1}", id, seatIdx);
+                // An item whose sale has no row in t adds nothing.
+                if (row == null)
+                {
+                    continue;
+                }
+
+                // Without div the key uses seat 0, as the final pass does.
+                String key = String.Format("{0}:{1}", id, (div ? seatIdx : 0));
                 if (totalAmounts.ContainsKey(key))
                 {
                     // For a key seen before, a still-open unpaid row (payment and total both 0,

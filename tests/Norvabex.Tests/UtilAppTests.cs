@@ -148,6 +148,8 @@ namespace Norvabex.Tests
             items.Rows.Add(1L, 0, "N", "Coffee", 1, 5000.0);
             items.Rows.Add(1L, 0, "Y", "Cake", 1, 3000.0);
             items.Rows.Add(2L, 0, "Y", "Tea", 2, 3000.0);
+            items.Rows.Add(3L, 0, "N", "Juice", 1, 4000.0);
+            items.Rows.Add(4L, 1, "N", "Soup", 1, 6000.0);
 
             DataTable sales = new DataTable();
             sales.Columns.Add("dtcal_id", typeof(long));
@@ -158,11 +160,14 @@ namespace Norvabex.Tests
             sales.Columns.Add("menus");
             sales.Rows.Add(1L, 0, "N", 5000.0, "5000");
             sales.Rows.Add(2L, 0, "N", 0.0, "0");
+            sales.Rows.Add(4L, 0, "N", 6000.0, "6000");
 
+            // Juice's sale has no row and adds nothing; Soup on seat 1 counts for its sale's row, as div is off.
             // A paid sale lists its kept menus; a sale whose menus were all cancelled lists them with their amount.
             UtilApp.GenerateMenuSetIncludeCancel(items, false, "menus", sales, true);
             Assert.Equal(new object[] { 1L, 0, "", 5000.0, "5,000", "Coffee" }, sales.Rows[0].ItemArray);
             Assert.Equal(new object[] { 2L, 0, "Y", 0.0, "3,000", "Teaⅹ2" }, sales.Rows[1].ItemArray);
+            Assert.Equal(new object[] { 4L, 0, "", 6000.0, "6,000", "Soup" }, sales.Rows[2].ItemArray);
         }
 
         [Fact]

@@ -513,9 +513,9 @@ namespace Norvabex.Com.UI
                 do
                 {
                     key = this.GetNextKey(currKey);
-                    // Past the last key, looping restarts at FirstKey; without looping, currKey
-                    // stays where it is.
-                    if (key == "") { if (_isLoopFocus) currKey = this.FirstKey; }
+                    // Past the last key, looping restarts at FirstKey; without looping, the walk
+                    // ends back on the current field.
+                    if (key == "") { if (_isLoopFocus) currKey = this.FirstKey; else currKey = _currSelected; }
                     else currKey = key;
                 }
                 while (!(_objType[currKey][0].Enable) && currKey != _currSelected);
@@ -550,7 +550,7 @@ namespace Norvabex.Com.UI
                 do
                 {
                     key = this.GetNextKey(currKey);
-                    if (key == "") { if (_isLoopFocus) currKey = this.FirstKey; }
+                    if (key == "") { if (_isLoopFocus) currKey = this.FirstKey; else currKey = _currSelected; }
                     else currKey = key;
                 }
                 while (!(_objType[currKey][0].Enable) && currKey != _currSelected);

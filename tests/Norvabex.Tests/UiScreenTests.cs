@@ -310,6 +310,12 @@ namespace Norvabex.Tests
             Assert.Equal("KIND", sel.CurrentKey);
             Assert.True(combo.cbo.ContainsFocus);
             Assert.Equal(new[] { "NAME", "KIND", "NAME", "KIND" }, selected.Where((k, i) => i == 0 || selected[i - 1] != k));
+            // Without looping, Enter with only disabled fields after the current one stays on it.
+            sel.IsLoopFocus = false;
+            sel.SetEnable("KIND", false);
+            sel.CurrentKey = "NAME";
+            UiDriver.Type(name, "\r");
+            Assert.Equal("NAME", sel.CurrentKey);
             form.Close();
         }
 

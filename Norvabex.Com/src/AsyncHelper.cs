@@ -3,8 +3,8 @@
  * checked or aborted. Run passes the delegate to ThreadStart, which applies the AsyncRunOption
  * when a job is still running. Stop aborts the old jobs first, Escape drops the new request but
  * still returns true, and any other option starts the new job anyway. ThreadProc runs jobs one at
- * a time under a lock and removes its own thread when the job returns. Stop aborts and joins the
- * live threads and clears the list; Dispose and the finalizer both call it.
+ * a time under a lock and removes its own thread when the job returns or throws. Stop aborts and
+ * joins the live threads and clears the list; Dispose and the finalizer both call it.
  */
 using System;
 using System.Collections.Generic;
@@ -109,17 +109,28 @@ namespace Norvabex.Com
             lock (_dummy)
             {
                 object[] o = (object[])arg;
-                if (o[1] is ASyncMethodHandler)
+                // A job that throws ends with its message kept in ErrorMessage.
+                try
                 {
-                    ((ASyncMethodHandler)o[1])();
+                    if (o[1] is ASyncMethodHandler)
+                    {
+                        ((ASyncMethodHandler)o[1])();
+                    }
+                    else
+                    {
+                        ((ASyncMethodParamHandler)o[1])((object[])o[2]);
+                    }
                 }
-                else
+                catch (Exception e)
                 {
-                    ((ASyncMethodParamHandler)o[1])((object[])o[2]);
+                    // An abort from Stop is no failure; it goes on past this block by itself.
+                    if (!(e is ThreadAbortException))
+                    {
+                        _errMsg = e.Message;
+                    }
                 }
-                // Reached only when the job returns normally. A thread that ends through an
-                // exception or an abort stays listed but is no longer alive, so ThreadCheck
-                // ignores it.
+                // Skipped only by an abort. An aborted thread stays listed but is no longer
+                // alive, so ThreadCheck ignores it.
                 lock (((System.Collections.ICollection)_thrLst).SyncRoot)
                 {
                     _thrLst.Remove((Thread)o[0]);

@@ -384,6 +384,10 @@ namespace Norvabex.Tests
                 Assert.True(jobs.Run(args => got = args, "a", 1));
                 for (int i = 0; i < 100 && got == null; i++) Thread.Sleep(50);
                 Assert.Equal(new object[] { "a", 1 }, got);
+                // A job that throws leaves its message, and the process runs on.
+                Assert.True(jobs.Run(() => { throw new InvalidOperationException("broken job"); }));
+                for (int i = 0; i < 100 && jobs.ErrorMessage == ""; i++) Thread.Sleep(50);
+                Assert.Equal("broken job", jobs.ErrorMessage);
                 Assert.True(jobs.Run(() => Thread.Sleep(Timeout.Infinite)));
                 jobs.Stop();
                 Assert.False(jobs.IsRunning);

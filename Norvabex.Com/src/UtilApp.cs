@@ -1608,7 +1608,8 @@ namespace Norvabex.Com
 
             String sql = "";
             String strWhere = "";
-            bool bIsInsert = true;
+            // Without key indexes there is no row to look up, so the row is inserted.
+            bool bIsInsert = (keyIndex != null && keyIndex.Length > 0);
 
             // The key parameters alone make up the lookup's where clause, e.g. "where cfsys_code =
             // @cfsys_code and cfsys_sub_code = @cfsys_sub_code".

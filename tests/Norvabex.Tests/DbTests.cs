@@ -256,7 +256,11 @@ namespace Norvabex.Tests
                 Assert.Equal(1, UtilApp.GetConfigSystem(db, code, "three", ref config, ref config2, ref config3, false));
                 Assert.Equal("second", config);
                 Assert.Equal(-1, UtilApp.InsertUpdate(db, "", values, null));
-                Assert.Equal(3, db.ExcuteNonQuery("delete from krpos_cfg_system where cfsys_code = '" + code + "'"));
+                // Without key indexes a new row is inserted and the stored ones stay.
+                values[1].Value = "four";
+                Assert.Equal(1, UtilApp.InsertUpdate(db, "krpos_cfg_system", values, null));
+                Assert.Equal(1, UtilApp.GetConfigSystem(db, code, "three", ref config, ref config2, ref config3, false));
+                Assert.Equal(4, db.ExcuteNonQuery("delete from krpos_cfg_system where cfsys_code = '" + code + "'"));
             }
         }
 

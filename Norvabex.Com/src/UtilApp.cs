@@ -931,10 +931,11 @@ namespace Norvabex.Com
                 }
 
                 // SetLastNo runs with checkdup on, so a number already stored is moved up by one
-                // before it is written; the loop stops on the first successful write.
+                // before it is written and comes back as the number returned; the loop stops on
+                // the first successful write.
                 if (isUpdate)
                 {
-                    check = SetLastNo(db, code, datetime, returnLastNo, true, beginNo, returnLastNo, out errmsg);
+                    check = SetLastNo(db, code, datetime, ref returnLastNo, true, beginNo, returnLastNo, out errmsg);
                     if (check)
                     {
                         break;
@@ -984,15 +985,16 @@ namespace Norvabex.Com
         /// </summary>
         public static bool SetLastNo(DbHelper db, String code, String datetime, int no, out String errmsg)
         {
-            return SetLastNo(db, code, datetime, no, false, -1, -1, out errmsg);
+            return SetLastNo(db, code, datetime, ref no, false, -1, -1, out errmsg);
         }
 
         /// <summary>
         /// Stores no as the last number for code and datetime, inserting the row when it is missing
         /// and updating it otherwise. It works on its own transactional connection, dbTmp, which is
-        /// committed only when the write succeeded. Returns true when errmsg ends empty.
+        /// committed only when the write succeeded. Returns true when errmsg ends empty; no holds
+        /// the number written.
         /// </summary>
-        public static bool SetLastNo(DbHelper db, String code, string datetime, int no, bool checkdup, int beginNo, int endNo, out String errmsg)
+        public static bool SetLastNo(DbHelper db, String code, string datetime, ref int no, bool checkdup, int beginNo, int endNo, out String errmsg)
         {
             errmsg = "";
 

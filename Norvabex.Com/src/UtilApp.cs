@@ -1426,14 +1426,19 @@ namespace Norvabex.Com
             String returnStr = "";
             String tmpSql;
 
-            // syscolumns stores lengths in bytes, so an nvarchar length of 40 means 20 characters;
-            // numeric columns get "precision,scale".
+            // syscolumns stores lengths in bytes, so an nvarchar or nchar length of 40 means 20
+            // characters; numeric and decimal columns get "precision,scale".
             tmpSql =
 @"select 'Column' = a.name,
                                   'Type' = type_name(a.xusertype),
                                   'Size' = case type_name(a.xusertype) when 'nvarchar' then convert(varchar, a.length/2)
+                                                                       when 'nchar' then convert(varchar, a.length/2)
                                                                        when 'varchar' then convert(varchar, a.length)
+                                                                       when 'char' then convert(varchar, a.length)
+                                                                       when 'varbinary' then convert(varchar, a.length)
+                                                                       when 'binary' then convert(varchar, a.length)
                                                                        when 'numeric' then convert(varchar, a.xprec) + ',' + convert(varchar, a.xscale)
+                                                                       when 'decimal' then convert(varchar, a.xprec) + ',' + convert(varchar, a.xscale)
                                                                        else '' end,
                                   'Collation' = case when collation is null then '' else 'COLLATE ' + collation end,
                                   'Nullable' = case when a.isnullable = 1 then 'NULL' else 'NOT NULL' end

@@ -275,6 +275,7 @@ namespace Norvabex.Tests
                              "dtlst_lastno int   NOT NULL,dtlst_upd_date datetime   NULL)",
                              UtilApp.GenerateCreateScript(db, "krpos_data_lastno", "lastno"));
                 Assert.Equal("", UtilApp.GenerateCreateScript(db, "krpos_no_such_table", "x"));
+                Assert.EndsWith(",dtcls_clear_yn char (1)  NULL)", UtilApp.GenerateCreateScript(db, "krpos_data_closing", "closing"));
 
                 List<string> inserts = UtilApp.GenerateInsertScript(db, "krpos_data_closing", "where dtcls_id = 9101");
                 Assert.Equal("insert into krpos_data_closing(dtcls_id,dtcls_begin_time,dtcls_end_time,dtcls_confirm_time,dtcls_clear_yn) " +

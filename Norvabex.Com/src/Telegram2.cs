@@ -317,9 +317,13 @@ namespace Norvabex.Com
                     s = "";
                     break;
                 case TelegramFieldType.Int:
-                    // Int uses the four bytes BitConverter gives in the machine's byte order; any
-                    // width other than 4 yields that many zero bytes instead.
+                    // Int uses four big-endian bytes, the order SetData reads; any width other
+                    // than 4 yields that many zero bytes instead.
                     tmp = BitConverter.GetBytes(Util.ToInteger(val));
+                    if (BitConverter.IsLittleEndian)
+                    {
+                        Array.Reverse(tmp);
+                    }
                     if (tmp.Length == field.Length.Value)
                     {
                         result = tmp;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 using Norvabex.Com;
 using Xunit;
@@ -7,6 +8,18 @@ namespace Norvabex.Tests
     public class PaymentTelegramTests
     {
         private static readonly Encoding Ks = Encoding.GetEncoding("ks_c_5601-1987");
+
+        /// <summary>A layout with one four-byte Int field; no telegram of the part has one yet.</summary>
+        private class IntTelegram : Telegram2
+        {
+            public int Amount { get; set; }
+            protected override TelegramType DefineType() { return TelegramType.Request; }
+            protected override TelegramFormat DefineFormat() { return TelegramFormat.BQ; }
+            protected override List<TelegramField> DefineFields()
+            {
+                return new List<TelegramField> { new TelegramField(0, "Amount", TelegramFieldType.Int, new TelegramFieldLength(4, false), 0) };
+            }
+        }
 
         [Fact]
         public void FixedWidthTelegramIsFramedAndReadsBackByByteWidths()
@@ -36,6 +49,12 @@ namespace Norvabex.Tests
             Assert.Equal("DPT0TEST01", read.TerminalNo);
             // Another card kind drops the length and the data from the layout.
             Assert.Equal(sent.GetData().Length - 7, new Telegram_SI240NTRes { TransType = "MS", TerminalNo = "DPT0TEST01", Status = "O" }.GetData().Length);
+            // An Int field goes out big-endian and reads back as sent.
+            byte[] number = new IntTelegram { Amount = 258 }.GetData();
+            Assert.Equal(new byte[] { 0, 0, 1, 2 }, number);
+            IntTelegram readNumber = new IntTelegram();
+            Assert.True(readNumber.SetData(number));
+            Assert.Equal(258, readNumber.Amount);
         }
 
         [Fact]

@@ -91,8 +91,9 @@ namespace Norvabex.Com.UI
     {
       DialogResult rtn = DialogResult.OK;
 
-      // The backdrop is used only for lightbox forms under 1024 by 768; any other form is not
-      // shown, and OK is returned.
+      // The backdrop is used only for lightbox forms under 1024 by 768. A larger form is shown
+      // without it; a smaller form that is not a lightbox is not shown, and OK is returned.
+      if (f1.Size.Width >= 1024 || f1.Size.Height >= 768) return f1.ShowDialog();
       if (f1.Size.Width < 1024)
       {
         if (f1.Size.Height < 768)

@@ -343,6 +343,16 @@ namespace Norvabex.Tests
             Assert.True(backdrop);
             Assert.Equal(new[] { "T2" }, ((PnlPopupSelectItems)shadow.ClassType).CheckedItems);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmBackLayout);
+
+            // A form too large for the backdrop is shown on its own and gives its own answer.
+            ShadowForm large = new ShadowForm { IsLightBox = true, Size = new Size(1024, 768) };
+            large.AccessibleName = shadow.AccessibleName;
+            large.Name = shadow.Name;
+            using (UiDriver.When<ShadowForm>(f => UiDriver.Click(UiDriver.Button(f, "취소"))))
+            {
+                result = ShowForm.Show(large, items, true);
+            }
+            Assert.Equal(DialogResult.Cancel, result);
         }
 
         [Fact]

@@ -70,7 +70,7 @@ namespace Norvabex.Com
         private string _fileName;	// 로그 파일명
         /// <summary>
         /// Stays at the default DateTime value until GenerateFilename runs. For the parameterless
-        /// constructor, the first CheckDate therefore always opens a file.
+        /// constructor, the first CheckDate after a path is given therefore always opens a file.
         /// </summary>
         private DateTime _curDate;	// 현재 체크된 날짜
         private StreamWriter _stream;	// 로그 출력용 스트림 writer
@@ -137,6 +137,12 @@ namespace Norvabex.Com
         {
             lock (_dummy)
             {
+                // Before any path is given there is no file to write, and the message is dropped.
+                if (_path == null)
+                {
+                    return;
+                }
+
                 CheckDate();
 
                 // When the stream can no longer be written, the message is dropped without an
@@ -156,6 +162,11 @@ namespace Norvabex.Com
         {
             lock (_dummy)
             {
+                if (_path == null)
+                {
+                    return;
+                }
+
                 CheckDate();
 
                 if (_stream.BaseStream.CanWrite)

@@ -241,6 +241,15 @@ namespace Norvabex.Tests
                 UtilApp._write_log("Log_Printer", "forced", new byte[] { 0x41 }, true);
                 Assert.Contains("《PRINTER》 forced", log("Log_SYSARO"));
                 Assert.DoesNotContain("off", log("Log_SYSARO"));
+
+                // A log given no path yet drops plain writes; once given one, plain writes follow it.
+                using (LogText plain = new LogText())
+                {
+                    plain.WriteLine("dropped");
+                    plain.WriteLine(dir, "plain", "first");
+                    plain.Write("more");
+                }
+                Assert.EndsWith(" - first\nmore", log("plain"));
             }
             finally
             {

@@ -294,7 +294,8 @@ namespace Norvabex.Com.UI
                         {
                             throw new ArgumentException("컬럼명이 존재하지 않습니다.", inclusionCols[i]);
                         }
-                        convertedCols[i] = grid[j, inclusionCols[i]].ToString();
+                        // An empty cell is written as an empty text.
+                        convertedCols[i] = Convert.ToString(grid[j, inclusionCols[i]]);
                     }
 
                     // Cell texts are passed as format arguments, so braces inside a value are

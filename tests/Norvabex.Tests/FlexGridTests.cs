@@ -31,6 +31,8 @@ namespace Norvabex.Tests
             Assert.Equal("NAME", grid[0, "NAME"]);
             Assert.Equal("<TABLE><ROW><NAME><![CDATA[Banana]]></NAME></ROW></TABLE>",
                 C1FlexGridExtension.ToXML(grid, (g, r) => r == 2, "NAME"));
+            grid[2, "NAME"] = null;
+            Assert.Equal("<TABLE><ROW><NAME><![CDATA[]]></NAME></ROW></TABLE>", C1FlexGridExtension.ToXML(grid, (g, r) => r == 2, "NAME"));
 
             C1FlexGridExtension.Clear(grid);
             Assert.Equal(1, grid.Rows.Count);

@@ -1082,9 +1082,9 @@ namespace Norvabex.Com.Print
 
 				for (int col = 0; col < bmpWidth; col++)
 				{
-					// Adds the three bytes at offsets 1 to 3 of each 4-byte pixel; for example 200
-					// + 200 + 255 = 655 sets the bit.
-					tempTotalValue =  originalData[srcPosition + 1] + originalData[srcPosition + 2] + originalData[srcPosition + 3];
+					// Adds blue, green and red, the bytes at offsets 0 to 2 of each 4-byte pixel;
+					// for example 200 + 200 + 255 = 655 sets the bit.
+					tempTotalValue =  originalData[srcPosition] + originalData[srcPosition + 1] + originalData[srcPosition + 2];
 					if (tempTotalValue > threshold)
 						tempLine = (byte)(tempLine + mask);
 

@@ -1,8 +1,8 @@
 /*
  * Caches one WsBase per service name, and every entry shares the URL and timeout given to the
- * constructor. The indexer creates an entry the first time a name is requested. It checks again
- * under a lock on the dictionary's SyncRoot, so two callers asking for the same new name do not
- * both add it; a second Add with that key would throw.
+ * constructor. The indexer creates an entry the first time a name is requested. It looks up and
+ * adds under a lock on the dictionary's SyncRoot, so two callers asking for the same new name do
+ * not both add it, and no read runs while another caller adds.
  */
 using System.Collections.Generic;
 
@@ -25,17 +25,14 @@ namespace Norvabex.Com.Net
         {
             get
             {
-                if (_dic.ContainsKey(svcName) == false)
+                lock (((System.Collections.ICollection)_dic).SyncRoot)
                 {
-                    lock (((System.Collections.ICollection)_dic).SyncRoot)
+                    if (_dic.ContainsKey(svcName) == false)
                     {
-                        if (_dic.ContainsKey(svcName) == false)
-                        {
-                            _dic.Add(svcName, new WsBase(svcName, _svcUrl, _timeout));                            
-                        }
+                        _dic.Add(svcName, new WsBase(svcName, _svcUrl, _timeout));                            
                     }
+                    return _dic[svcName];
                 }
-                return _dic[svcName];
             }
             
         }

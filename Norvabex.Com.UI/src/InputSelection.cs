@@ -1130,9 +1130,9 @@ namespace Norvabex.Com.UI
                 {
                     if (fieldType == t.FieldType)
                     {
-                        // Combos take the host path because their DataControl is the host itself;
-                        // the new SelectedIndex comes from Util.ToInteger.
-                        if (t.DataControl == null || t.DataControl is UserComboBox)
+                        // Combos and checkboxes take the host path because their DataControl is the
+                        // host itself; the new SelectedIndex comes from Util.ToInteger.
+                        if (t.DataControl == null || t.DataControl is UserComboBox || t.DataControl is KSCheckBox)
                         {
                             object obj = this.FieldObject(key, fieldType);
 

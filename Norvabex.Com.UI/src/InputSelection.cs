@@ -579,13 +579,12 @@ namespace Norvabex.Com.UI
             string key = "";
             object obj = null;
 
-            // A combo's inner box reaches the UserComboBox two parents up, and the field holding
-            // it gives the key (its Tag may since hold a SetValue tag value); other editors must
-            // carry the key as their Name.
-            if (sender is InputComboBox)
+            // A combo's inner box reaches the UserComboBox two parents up, a checkbox is its own
+            // host, and the field holding that host gives the key (its Tag may since hold a
+            // SetValue tag value); other editors must carry the key as their Name.
+            if (sender is InputComboBox || sender is KSCheckBox)
             {
-                InputComboBox cbo = (InputComboBox)sender;
-                obj = cbo.Parent.Parent;
+                obj = (sender is KSCheckBox) ? sender : ((InputComboBox)sender).Parent.Parent;
                 foreach (KeyValuePair<string, List<object>> kvp in this)
                     if (kvp.Value.Contains(obj)) key = kvp.Key;
             }
